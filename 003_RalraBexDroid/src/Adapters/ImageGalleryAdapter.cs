@@ -1,0 +1,40 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidX.Fragment.App;
+using RalraBex.Common.Services;
+using RalraBex.Droid.Fragments;
+using RalraBex.Models.Base;
+using RalraBex.Models.Models.Gallery;
+using RalraBex.Models.Models.News;
+
+namespace RalraBex.Droid.Adapters
+{
+    /// <summary>
+    /// The page count comes from MediaSizesPaths, so the other parallel lists must be at least as
+    /// long.
+    /// </summary>
+    public class ImageGalleryAdapter : FragmentStatePagerAdapter
+    {
+        public GalleryModel galleryModel;
+        private Context context;
+        private Activity activity;
+
+        public ImageGalleryAdapter(AndroidX.Fragment.App.FragmentManager fm, GalleryModel imageGalleryModel, Context context) : base(fm)
+        {
+            galleryModel = imageGalleryModel;
+            this.context = context;
+        }
+
+        public override int Count => galleryModel.MediaSizesPaths.Count;
+
+        public override AndroidX.Fragment.App.Fragment GetItem(int position)
+        {
+            // Each call makes a new fragment and also resets the static context shared by all
+            // gallery fragments.
+            return ImageGalleryFragment.NewInstance(galleryModel, position, context);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace RalraBex.Droid
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
+    public partial class Resource
+    {
+        public partial class Style
+        {
+            static Style()
+            {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            private Style()
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using RalraBex.Common;
+using RalraBex.Models.Models.Theme;
+
+namespace RalraBex.Services.Api
+{
+    /// <summary>
+    /// Reads the section colors, which are stored as JSON text inside the theme model.
+    /// </summary>
+    public class ThemeService
+    {
+        public List<SectionsColor> GetAll()
+        {
+            var param = new ParamService();
+            var service = new Services();
+            var parameters = new ParamService { Url = AppSettings.GetTheme };
+            // Structure holds nested JSON, so it is deserialized a second time.
+            var result = JsonConvert.DeserializeObject<ThemesConfig>(service.Get<ThemeModel>(parameters).Data.Structure);
+
+            return result?.SectionsColors;
+        }
+    }
+}
