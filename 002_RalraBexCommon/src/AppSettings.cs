@@ -1,3 +1,5 @@
+using System;
+
 namespace RalraBex.Common
 {
     /// <summary>
@@ -9,22 +11,22 @@ namespace RalraBex.Common
         /// <summary>
         /// Static content generator url
         /// </summary>
-        public static string ApiUrl { get { return "https://apimobile.newsportal.example/"; } }
+        public static string ApiUrl { get { return Environment.GetEnvironmentVariable("RALRABEX_API_URL") ?? "https://apimobile.newsportal.example/"; } }
 
         /// <summary>
         /// Site url
         /// </summary>
-        public static string SiteUrl { get { return "https://newsportal.example"; } }
+        public static string SiteUrl { get { return Environment.GetEnvironmentVariable("RALRABEX_SITE_URL") ?? "https://newsportal.example"; } }
 
         /// <summary>
         /// Static content url
         /// </summary>
-        public static string ImageUrl { get { return "https://static3.newsportal.example/{0}"; } }
+        public static string ImageUrl { get { return (Environment.GetEnvironmentVariable("RALRABEX_IMAGE_URL") ?? "https://static3.newsportal.example") + "/{0}"; } }
 
         /// <summary>
         /// Api Send URL
         /// </summary>
-        public static string ApiSend { get { return "https://apisend.mediasender.example/api"; } }
+        public static string ApiSend { get { return Environment.GetEnvironmentVariable("RALRABEX_SEND_URL") ?? "https://apisend.mediasender.example/api"; } }
 
         /// <summary>
         /// Redirect to live

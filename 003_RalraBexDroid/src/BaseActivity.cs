@@ -7,7 +7,6 @@ using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Media;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
@@ -21,9 +20,6 @@ using OneSignalSDK.DotNet;
 using OneSignalSDK.DotNet.Core;
 using RalraBex.Common;
 using RalraBex.Common.Helpers;
-using RalraBex.Common.HTMLFactory;
-using RalraBex.Common.PersistentStorage;
-using RalraBex.Common.Utilities;
 using RalraBex.Droid.Controls;
 using RalraBex.Droid.Fragments;
 using RalraBex.Droid.Helpers;
@@ -67,7 +63,7 @@ namespace RalraBex.Droid
         /// <summary>
         /// The menu we creates in this activity (Inside an Enum)
         /// </summary>
-        protected Menu menu;
+        protected Models.Enums.Menu menu;
 
         /// <summary>
         /// To set on the activity bar  (apparantly the toolbar is the new activity bar)
@@ -164,6 +160,7 @@ namespace RalraBex.Droid
         protected static string selectedMenuName;
         protected static int selectedMenuCategoryId;
         private bool navigationItemSelected = false;
+        private static OneSignalSDKInternal.NotificationActionDelegate notificationOpened;
 
         /// <summary>
         /// Runs from the OneSignal callback; all failures are swallowed and only logged, so a
@@ -194,10 +191,10 @@ namespace RalraBex.Droid
                                 if (!string.IsNullOrEmpty(additionalData["id"]?.ToString()))
                                 {
                                     int id = Convert.ToInt32(additionalData["id"]?.ToString());
-                                    intent.PutExtra(Extras.IdNota.ToString(), id);
+                                    intent.PutExtra(Extras.NewsId.ToString(), id);
                                     // FromAction is the extra that IsPushNotificationPending
                                     // checks, so it must be set for any push-launched start.
-                                    intent.PutExtra(Extras.FromAction.ToString(), "note");
+                                    intent.PutExtra(Extras.NotificationType.ToString(), "note");
                                     StartActivity(intent);
                                 }
                                 break;
@@ -206,8 +203,8 @@ namespace RalraBex.Droid
                                 string section = additionalData["categoryName"]?.ToString();
                                 if (!string.IsNullOrEmpty(section))
                                 {
-                                    intent.PutExtra(Extras.CategoryName.ToString(), section);
-                                    intent.PutExtra(Extras.FromAction.ToString(), "section");
+                                    intent.PutExtra(Extras.NewsCategoryName.ToString(), section);
+                                    intent.PutExtra(Extras.NotificationType.ToString(), "section");
                                     StartActivity(intent);
                                 }
                                 break;
@@ -243,10 +240,13 @@ namespace RalraBex.Droid
                 toolbar = FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.toolbar);
                 navigationView = FindViewById<NavigationView>(Resource.Id.menu_navigation);
                 // The handler is attached before Initialize so that a notification opened during
-                // start-up still reaches it. Each OnCreate adds a new subscription on the shared
-                // OneSignal instance.
-                OneSignal.Default.NotificationOpened += new OneSignalSDKInternal.NotificationActionDelegate(onNotificationOpened);
+                // start-up still reaches it. Each OnCreate replaces the previous activity's
+                // subscription, so an opened notification starts one splash.
+                OneSignal.Default.NotificationOpened -= notificationOpened;
+                notificationOpened = new OneSignalSDKInternal.NotificationActionDelegate(onNotificationOpened);
+                OneSignal.Default.NotificationOpened += notificationOpened;
                 OneSignal.Default.Initialize(AppSettings.OneSignalAppId);
+                OneSignal.Default.IdsAvailable(IdsAvailable);
             }
             catch (Exception ex)
             {
@@ -264,7 +264,7 @@ namespace RalraBex.Droid
                     PositiveAction = null,
                     WithNegative = true,
                     WithPositive = true,
-                    ModalType = ModalType.Default
+                    ModalType = ModalType.OkTryAgain
                 }.ShowModal();
             }
         }
@@ -284,7 +284,7 @@ namespace RalraBex.Droid
         /// <summary>
         /// Setup action bar
         /// </summary>
-        public void SetupActionbar(bool showBackButton, string title = null, bool showToolbar = true)
+        public void SetupActionbar(bool showBackButton = false, string title = null, bool showToolbar = true)
         {
             // When showToolbar is false nothing is set up, including the side menu and the button
             // handlers.
@@ -338,19 +338,20 @@ namespace RalraBex.Droid
             // twice.
             ivBack.Click += delegate
             {
-                GoToLiveActivity();
+                // Home is opened only while a section is selected; with id 0 the tap does nothing.
+                if (selectedMenuCategoryId != 0)
+                    GoToHomeActivity();
             };
 
             ivUser.Click += delegate
             {
-                GoToSearchActivity();
+                // A logged-in user edits the profile; one who went on without logging in logs in.
+                this.StartActivity(new Intent(this, string.IsNullOrEmpty(currentUser?.Email) ? typeof(LoginActivity) : typeof(EditProfileActivity)));
             };
 
             ivFind.Click += delegate 
             {
-                // Home is opened only while a section is selected; with id 0 the tap does nothing.
-                if (selectedMenuCategoryId != 0)
-                    GoToHomeActivity();
+                GoToSearchActivity();
             };
 
             // A title replaces the back icon; without one, the icon is shown and the title hidden.
@@ -478,8 +479,8 @@ namespace RalraBex.Droid
                             }
 
                             var intentNews = new Intent(this, typeof(NewsActivity));
-                            intentNews.PutExtra(Extras.IdNoticieroMenu.ToString(), selectedMenuCategoryId);
-                            intentNews.PutExtra(Extras.CategoryName.ToString(), selectedMenuName);
+                            intentNews.PutExtra(Extras.NewsCategoryId.ToString(), selectedMenuCategoryId);
+                            intentNews.PutExtra(Extras.NewsCategoryName.ToString(), selectedMenuName);
 
                             ShowLoading(false);
                             this.StartActivity(intentNews);
@@ -559,7 +560,7 @@ namespace RalraBex.Droid
 
         private void GoToLiveActivity()
         {
-            var live = new Intent(Intent.ActionView, Android.Net.Uri.Parse(AppSettings.LiveUrl));
+            var live = new Intent(this, typeof(LiveActivity));
             live.AddFlags(ActivityFlags.NewTask);
             this.StartActivity(live);
         }
@@ -587,7 +588,7 @@ namespace RalraBex.Droid
         /// Render loading view
         /// </summary>
         /// <param name="hideLayout"></param>
-        public void ShowLoading(bool hideLayout)
+        public void ShowLoading(bool hideLayout = true)
         {
             // With hideLayout the content is hidden behind the loading view; without it, the
             // loading view is laid transparently over the content and brought to front.
@@ -681,7 +682,7 @@ namespace RalraBex.Droid
         /// <returns></returns>
         protected bool IsPushNotificationPending()
         {
-            return !string.IsNullOrEmpty(this.Intent.GetStringExtra(Extras.FromAction.ToString()));
+            return !string.IsNullOrEmpty(this.Intent.GetStringExtra(Extras.NotificationType.ToString()));
         }
 
         public override bool OnOptionsItemSelected(IMenuItem item)

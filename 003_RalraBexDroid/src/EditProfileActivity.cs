@@ -94,19 +94,19 @@ namespace RalraBex.Droid
 
             txtUserName.TextChanged += (e, x) =>
             {
-                InputFieldChangeStatus(false, (int)ValidateFieldEnum.Name, txtUserName);
+                InputFieldChangeStatus(false, (int)ValidateFieldEnum.ProfileUserName, txtUserName);
             };
 
             txtUserLastName.TextChanged += (e, x) =>
             {
-                InputFieldChangeStatus(false, (int)ValidateFieldEnum.LastName, txtUserLastName);
+                InputFieldChangeStatus(false, (int)ValidateFieldEnum.ProfileLastName, txtUserLastName);
             };
 
             // Validation runs only when the birth date field loses focus, because HasFocus true
             // returns early in InputFieldChangeStatus.
             txtUserBirthdate.FocusChange += (e, x) =>
             {
-                InputFieldChangeStatus(x.HasFocus, (int)ValidateFieldEnum.BirthDate, txtUserBirthdate);
+                InputFieldChangeStatus(x.HasFocus, (int)ValidateFieldEnum.ProfileBirthdayUser, txtUserBirthdate);
             };
 
             userImage.Click += (e, x) =>
@@ -145,7 +145,7 @@ namespace RalraBex.Droid
 
                     // The stored LoginData is overwritten so the edited profile survives a
                     // restart; it is written only after the server reports success.
-                    new SharedPreferencesHelper(this).SaveKey(SharedPreferencesKey.LoginData.ToString(), JsonConvert.SerializeObject(currentUser));
+                    new SharedPreferencesHelper(this).SaveKey(SharedPreferencesKey.UserData.ToString(), JsonConvert.SerializeObject(currentUser));
 
                     var modalHelper = new ModalHelper
                     {
@@ -154,7 +154,7 @@ namespace RalraBex.Droid
                         Title = GetString(Resource.String.profile_success_update_profile_title),
                         WithNegative = false,
                         WithPositive = true,
-                        ModalType = ModalType.SingleAction
+                        ModalType = ModalType.OkOnly
                     };
 
                     modalHelper.ShowModal();
@@ -168,7 +168,7 @@ namespace RalraBex.Droid
                         Title = GetString(Resource.String.profile_success_update_profile_title),
                         WithNegative = false,
                         WithPositive = true,
-                        ModalType = ModalType.SingleAction
+                        ModalType = ModalType.OkOnly
                     };
 
                     modalHelper.ShowModal();
@@ -269,9 +269,9 @@ namespace RalraBex.Droid
 
         private bool ValidateInputsFileds()
         {
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.Name, txtUserName);
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.LastName, txtUserLastName);
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.BirthDate, txtUserBirthdate);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.ProfileUserName, txtUserName);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.ProfileLastName, txtUserLastName);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.ProfileBirthdayUser, txtUserBirthdate);
 
             // Valid only when all three fields have text; the three status calls above run first
             // so every empty field shows its tooltip, not just the first.

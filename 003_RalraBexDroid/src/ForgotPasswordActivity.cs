@@ -64,7 +64,7 @@ namespace RalraBex.Droid
                             Title = GetString(Resource.String.message_forgot_password_success_title),
                             WithNegative = false,
                             WithPositive = true,
-                            ModalType = ModalType.SingleAction
+                            ModalType = ModalType.OkOnly
                         };
 
                         modalHelper.ShowModal();
@@ -78,13 +78,13 @@ namespace RalraBex.Droid
 
             txt_forgot_password_email.TextChanged += (e, x) =>
             {
-                InputFieldChangeStatus(false, (int)ValidateFieldEnum.Email, txt_forgot_password_email);
+                InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailInvalid, txt_forgot_password_email);
             };
         }
 
         private bool ValidateInputsFileds()
         {
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.Email, txt_forgot_password_email);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailInvalid, txt_forgot_password_email);
 
             return string.IsNullOrEmpty(txt_forgot_password_email.Text) ? false : true;
         }
@@ -99,7 +99,7 @@ namespace RalraBex.Droid
 
             // The e-mail field is checked against the regex, so non-empty but malformed text also
             // shows its tooltip; other fields only check for empty text.
-            if (typeFieldValidate == (int)ValidateFieldEnum.Email)
+            if (typeFieldValidate == (int)ValidateFieldEnum.EmailInvalid)
             {
                 if (!IsValid(field.Text))
                 {

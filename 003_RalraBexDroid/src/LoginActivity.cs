@@ -87,9 +87,6 @@ namespace RalraBex.Droid
                     metadataResetEventPost.Set();
 
                 });
-                // Reset may run after the worker has already called Set; in that case WaitOne
-                // below would not return.
-                metadataResetEventPost.Reset();
                 metadataResetEventPost.WaitOne();
 
                 HideLoading();
@@ -107,21 +104,21 @@ namespace RalraBex.Droid
                             return;
                         },
                         WithPositive = true,
-                        ModalType = ModalType.SingleAction
+                        ModalType = ModalType.OkOnly
                     };
 
                     modalHelper.ShowModal();
                     return;
                 }
 
-                SaveLoginInfoAndRedirect(LoginType.UserModel);
+                SaveLoginInfoAndRedirect(LoginType.Common);
 
             };
             btn_continue.Click += (e, x) =>
             {
                 // Skipping login marks the first-run screen as seen and leaves no login data
                 // stored.
-                sharedPreferences.SaveKey(SharedPreferencesKey.IsFirstTime.ToString(), true);
+                sharedPreferences.SaveKey(SharedPreferencesKey.AvoidLogin.ToString(), true);
 
                 Intent intent = new Intent(this, typeof(MainActivity));
                 StartActivity(intent);
@@ -130,7 +127,7 @@ namespace RalraBex.Droid
             };
             txtTryNowLogin.Click += (e, x) =>
             {
-                sharedPreferences.SaveKey(SharedPreferencesKey.IsFirstTime.ToString(), true);
+                sharedPreferences.SaveKey(SharedPreferencesKey.AvoidLogin.ToString(), true);
 
                 Intent intent = new Intent(this, typeof(RegisterActivity));
                 StartActivity(intent);
@@ -138,7 +135,7 @@ namespace RalraBex.Droid
             };
             img_register.Click += (e, x) =>
             {
-                sharedPreferences.SaveKey(SharedPreferencesKey.IsFirstTime.ToString(), true);
+                sharedPreferences.SaveKey(SharedPreferencesKey.AvoidLogin.ToString(), true);
 
                 Intent intent = new Intent(this, typeof(RegisterActivity));
                 StartActivity(intent);
@@ -146,12 +143,12 @@ namespace RalraBex.Droid
             };
             txtUsername.TextChanged += (e, x) =>
             {
-                InputFieldChangeStatus(false, (int)ValidateFieldEnum.Username, txtUsername);
+                InputFieldChangeStatus(false, (int)ValidateFieldEnum.LoginUserName, txtUsername);
             };
 
             txtPassword.TextChanged += (e, x) =>
             {
-                InputFieldChangeStatus(false, (int)ValidateFieldEnum.Password, txtPassword);
+                InputFieldChangeStatus(false, (int)ValidateFieldEnum.LoginPassword, txtPassword);
             };
 
             forgot_password.Click += (sender, e) =>
@@ -169,8 +166,8 @@ namespace RalraBex.Droid
         /// </summary>
         private void SaveLoginInfoAndRedirect(LoginType loginType)
         {
-            sharedPreferences.SaveKey(SharedPreferencesKey.LoginData.ToString(), JsonConvert.SerializeObject(loginResult));
-            sharedPreferences.SaveKey(SharedPreferencesKey.IsFirstTime.ToString(), false);
+            sharedPreferences.SaveKey(SharedPreferencesKey.UserData.ToString(), JsonConvert.SerializeObject(loginResult));
+            sharedPreferences.SaveKey(SharedPreferencesKey.AvoidLogin.ToString(), false);
             sharedPreferences.SaveKey(SharedPreferencesKey.LoginType.ToString(), loginType.ToString());
             currentUser = loginResult;
 
@@ -181,8 +178,8 @@ namespace RalraBex.Droid
         }
         private bool ValidateInputsFileds()
         {
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.Username, txtUsername);
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.Password, txtPassword);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.LoginUserName, txtUsername);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.LoginPassword, txtPassword);
 
             // Both username and password must be non-empty; both status calls run first so each
             // empty field gets its tooltip.

@@ -19,10 +19,7 @@ using System.Linq;
 using System.Threading;
 using Android.Content;
 using Android.Util;
-using Android.Views.InputMethods;
-using Android.Webkit;
 using AndroidX.AppCompat.App;
-using AndroidX.Core.View;
 using AndroidX.DrawerLayout.Widget;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.SwipeRefreshLayout.Widget;
@@ -76,14 +73,14 @@ namespace RalraBex.Droid
 
             AnalyticsHelper.TrackScreen(this, "Preferencias");
 
-            var currentSegments = sharedPreferences.GetKey<string>(SharedPreferencesKey.Segments.ToString());
+            var currentSegments = sharedPreferences.GetKey<string>(SharedPreferencesKey.SubscriptedCategories.ToString());
             // The stored JSON may be missing. In that case segments ends up null,
             // selectedCategories stays empty and no section box starts checked.
             segments = JsonConvert.DeserializeObject<SegmentModel>(currentSegments);
 
             DeviceState state = OneSignal.Default.DeviceState;
 
-            if (!sharedPreferences.GetKey<bool>(SharedPreferencesKey.NotificationDBisEmpty.ToString()))
+            if (!sharedPreferences.GetKey<bool>(SharedPreferencesKey.IsPushNotificationEnabled.ToString()))
             {
                 chk_activarNotificaciones.Text = "Recibir notificaciones";
                 chk_activarNotificaciones.Checked = state.isSubscribed;
@@ -201,7 +198,7 @@ namespace RalraBex.Droid
                 // stored topics keep their old value.
                 if (saveResult)
                 {
-                    sharedPreferences.SaveKey(SharedPreferencesKey.Segments.ToString(), JsonConvert.SerializeObject(segments));
+                    sharedPreferences.SaveKey(SharedPreferencesKey.SubscriptedCategories.ToString(), JsonConvert.SerializeObject(segments));
 
                     new ModalHelper()
                     {
@@ -212,7 +209,7 @@ namespace RalraBex.Droid
                         PositiveAction = null,
                         WithNegative = false,
                         WithPositive = true,
-                        ModalType = ModalType.Ok
+                        ModalType = ModalType.OkOnly
                     }.ShowModal();
                 }
                 else
@@ -226,21 +223,14 @@ namespace RalraBex.Droid
                         PositiveAction = null,
                         WithNegative = false,
                         WithPositive = true,
-                        ModalType = ModalType.Error
+                        ModalType = ModalType.OkTryAgain
                     }.ShowModal();
                 }
             };
 
             itemsContainer.AddView(btn_save);
 
-            // Two handlers are attached to "receive all". The second one is never detached, so the
-            // later suppressed toggles still run it and set every section box to match.
             chk_receive_all.CheckedChange += chk_receive_all_checked;
-
-            chk_receive_all.CheckedChange += (sender, e) =>
-            {
-                checkboxes.ForEach(chk => { chk.Checked = chk_receive_all.Checked; });
-            };
 
             chk_activarNotificaciones.CheckedChange += async (sender, e) =>
             {

@@ -61,15 +61,15 @@ namespace RalraBex.Droid
             {
                 // On each keystroke the two password fields are compared. The order of arguments
                 // is swapped so the tooltip sits on the field being edited.
-                InputFieldChangeStatus(false, (int)ValidateFieldEnum.PasswordIsRequired, txtUserPassword, txtUserConfirmPassword);
+                InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserComparePasswordConfirmPassword, txtUserPassword, txtUserConfirmPassword);
             };
             txtUserConfirmPassword.TextChanged += (e, x) =>
             {
-                InputFieldChangeStatus(false, (int)ValidateFieldEnum.PasswordIsRequired, txtUserConfirmPassword, txtUserPassword);
+                InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserComparePasswordConfirmPassword, txtUserConfirmPassword, txtUserPassword);
             };
             txtUserEmail.TextChanged += (e, x) =>
             {
-                InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailValidated, txtUserEmail);
+                InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailInvalid, txtUserEmail);
             };
 
             btnRegister.Click += delegate (object e, EventArgs x)
@@ -111,7 +111,7 @@ namespace RalraBex.Droid
                         Title = GetString(Resource.String.register_confirmation_title),
                         WithNegative = false,
                         WithPositive = true,
-                        ModalType = ModalType.Ok
+                        ModalType = ModalType.OkOnly
                     };
                 }
                 else
@@ -123,7 +123,7 @@ namespace RalraBex.Droid
                         Title = GetString(Resource.String.register_confirmation_title),
                         WithNegative = false,
                         WithPositive = true,
-                        ModalType = ModalType.Ok
+                        ModalType = ModalType.OkOnly
                     };
                 }
 
@@ -168,12 +168,12 @@ namespace RalraBex.Droid
         /// </summary>
         private bool ValidateInputsFileds()
         {
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailValidated, txtUserEmail);
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserEmailIsRequired, txtUserPassword);
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserFirstNameIsRequired, txtUserConfirmPassword);
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.ValidatePasswordFormat, txtUserPassword);
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.PasswordIsRequired, txtUserPassword, txtUserConfirmPassword);
-            InputFieldChangeStatus(false, (int)ValidateFieldEnum.PasswordIsRequired, txtUserConfirmPassword, txtUserPassword);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailInvalid, txtUserEmail);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserPassword, txtUserPassword);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserConfirmPassword, txtUserConfirmPassword);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.InvalidPassword, txtUserPassword);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserComparePasswordConfirmPassword, txtUserPassword, txtUserConfirmPassword);
+            InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserComparePasswordConfirmPassword, txtUserConfirmPassword, txtUserPassword);
 
             // The passwords must match exactly with ordinal comparison. An empty confirmation
             // fails even if the password itself is valid.
@@ -199,7 +199,7 @@ namespace RalraBex.Droid
 
             switch (typeFieldValidate)
             {
-                case (int)ValidateFieldEnum.PasswordIsRequired:
+                case (int)ValidateFieldEnum.UserComparePasswordConfirmPassword:
                     // Null-conditional access makes two null fields count as equal, so no tooltip
                     // is shown for them.
                     if (field?.Text != field2?.Text)
@@ -209,14 +209,14 @@ namespace RalraBex.Droid
                         tooltip.Id = typeFieldValidate;
                     }
                     break;
-                case (int)ValidateFieldEnum.EmailValidated:
+                case (int)ValidateFieldEnum.EmailInvalid:
                     if (!IsValid(field.Text))
                     {
                         tooltip = toolTipsManager.Show(ToolTipHelper.GetTooltipByField(this, field, FindViewById<RelativeLayout>(Resource.Id.container), Extensions.GetEnumDescription((ValidateFieldEnum)typeFieldValidate), true));
                         tooltip.Id = typeFieldValidate;
                     }
                     break;
-                case (int)ValidateFieldEnum.ValidatePasswordFormat:
+                case (int)ValidateFieldEnum.InvalidPassword:
                     // An empty password shows no format tooltip here. The required check is
                     // handled elsewhere.
                     if (string.IsNullOrEmpty(field.Text))

@@ -1,6 +1,5 @@
 namespace RalraBex.Droid
 {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
     public partial class Resource
     {
         public partial class Style

@@ -62,7 +62,9 @@ namespace RalraBex.Services
                 if (node.IsDiagrammable == true)
                 {
                     var assetsIdsResult = assetsService.GetAllSolr(new ParamService { Url = AppSettings.ApiUrl + string.Format(AppSettings.GetAssetsIdByCategory, id) });
-                    var ids = SolrHelper.BuildIdsForSolrQuery(assetsIdsResult.response.docs.FirstOrDefault().AssetIds, from, take);
+                    // The helper counts from 1 and takes to - 1 ids, so the 0-based from/take of
+                    // the listing path become from + 1 and take + 1: ids from..from+take-1.
+                    var ids = SolrHelper.BuildIdsForSolrQuery(assetsIdsResult.response.docs.FirstOrDefault().AssetIds, from + 1, take + 1);
                     // When no ids fall inside the page, no request is made and the empty list is
                     // returned.
                     if (!string.IsNullOrEmpty(ids))

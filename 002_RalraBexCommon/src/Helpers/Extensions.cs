@@ -33,7 +33,7 @@ namespace RalraBex.Common.Helpers
             return Regex.Replace(text, regEx, string.Empty);
         }
 
-        public static string GetEnumDescription(Enum value)
+        public static string GetEnumDescription(this Enum value)
         {
             // Reads the DescriptionAttribute on the enum member. GetField returns null for a value
             // that is not a named member, such as a combined flags value.

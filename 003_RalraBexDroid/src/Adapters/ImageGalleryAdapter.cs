@@ -4,9 +4,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
-using RalraBex.Common.Services;
 using RalraBex.Droid.Fragments;
-using RalraBex.Models.Base;
 using RalraBex.Models.Models.Gallery;
 using RalraBex.Models.Models.News;
 

@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
-using Android.Webkit;
 using Android.Widget;
 using AndroidX.ViewPager.Widget;
 using System;

@@ -62,7 +62,7 @@ namespace RalraBex.Droid.Fragments
                 newsImageVideoView.Click += (sender, e) =>
                 {
                     Intent intent = new Intent(context, typeof(VideoActivity));
-                    intent.PutExtra(Extras.URLPLAYER.ToString(), galleryModel.MediaUrls[position]);
+                    intent.PutExtra(Extras.VideoUrl.ToString(), galleryModel.MediaUrls[position]);
                     StartActivity(intent);
                     ((Android.App.Activity)context).OverridePendingTransition(Resource.Animation.right_in_easeinout, Resource.Animation.left_out_easeinout);
                 };

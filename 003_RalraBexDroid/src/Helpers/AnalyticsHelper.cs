@@ -3,7 +3,6 @@ using Android.Graphics;
 using Android.OS;
 using Firebase.Analytics;
 using RalraBex.Common;
-using static Android.Provider.Settings;
 
 namespace RalraBex.Droid.Helpers
 {

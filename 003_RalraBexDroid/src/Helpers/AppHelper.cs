@@ -10,10 +10,7 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Google.Android.Material.BottomSheet;
-using static Java.Util.Jar.Attributes;
 using RalraBex.Common;
-using static Android.Provider.Settings;
 
 namespace RalraBex.Droid.Helpers
 {

@@ -31,31 +31,28 @@ namespace RalraBex.Droid.Helpers
 
             switch (ModalType)
             {
-                case ModalType.TwoOptions:
+                case ModalType.OkCancel:
                     if (WithPositive)
                     {
                         dialog.SetPositiveButton(Context.GetString(Resource.String.conectate), (senderAlert, args) =>
                         {
-                            // With WithPositive true, PositiveAction must be set, or tapping the
-                            // button throws.
-                            PositiveAction();
+                            PositiveAction?.Invoke();
                         });
                     }
                     if (WithNegative)
                     {
                         dialog.SetNegativeButton(Context.GetString(Resource.String.cancelar), (senderAlert, args) =>
                         {
-                            // With WithNegative true, NegativeAction must be set.
-                            NegativeAction();
+                            NegativeAction?.Invoke();
                         });
                     }
                     break;
-                case ModalType.Error:
+                case ModalType.OkTryAgain:
                     if (WithPositive)
                     {
                         dialog.SetPositiveButton(Context.GetString(Resource.String.reintentar_conexion), (senderAlert, args) =>
                         {
-                            PositiveAction();
+                            PositiveAction?.Invoke();
                         });
                     }
                     if (WithNegative)
@@ -63,12 +60,12 @@ namespace RalraBex.Droid.Helpers
                         dialog.SetNegativeButton(Context.GetString(Resource.String.cancelar), (senderAlert, args) =>
                         {
                             
-                            NegativeAction();
+                            NegativeAction?.Invoke();
                         });
                     }
                     break;
                 // The Info button only closes the dialog and never calls PositiveAction.
-                case ModalType.Info:
+                case ModalType.OkOnly:
                     if (WithPositive)
                     {
                         dialog.SetPositiveButton(Context.GetString(Resource.String.reintentar_conexion), (senderAlert, args) =>
@@ -78,12 +75,12 @@ namespace RalraBex.Droid.Helpers
                     }
                     break;
                 // OkOption offers at most one button, so no negative action is ever wired.
-                case ModalType.OkOption:
+                case ModalType.OkOnlyWithAction:
                     if (WithPositive)
                     {
                         dialog.SetPositiveButton(Context.GetString(Resource.String.reintentar_conexion), (senderAlert, args) =>
                         {
-                            PositiveAction();
+                            PositiveAction?.Invoke();
                         });
                     }
                     break;
@@ -92,14 +89,14 @@ namespace RalraBex.Droid.Helpers
                     {
                         dialog.SetPositiveButton(Context.GetString(Resource.String.reintentar_conexion), (senderAlert, args) =>
                         {
-                            PositiveAction();
+                            PositiveAction?.Invoke();
                         });
                     }
                     if (WithNegative)
                     {
                         dialog.SetNegativeButton(Context.GetString(Resource.String.cancelar), (senderAlert, args) =>
                         {
-                            NegativeAction();
+                            NegativeAction?.Invoke();
                         });
                     }
                     break;

@@ -21,24 +21,24 @@ namespace RalraBex.Droid.Helpers
         /// Builds a red warning bubble tied to a form field; the caller must show the returned
         /// ToolTip itself.
         /// </summary>
-        public static ToolTip GetTooltipByField(Activity sourceActivity, TextInputEditText field, RelativeLayout view, string message, bool showAtEnd = true)
+        public static ToolTip GetTooltipByField(Activity context, TextInputEditText view, RelativeLayout rootView, string message, bool aboveAnchor = true)
         {
-            ToolTip.Builder builder = new ToolTip.Builder(sourceActivity, field, view, message, PositionAbove);
+            ToolTip.Builder builder = new ToolTip.Builder(context, view, rootView, message, PositionAbove);
 
             // Uses the field's bottom edge, so the field must be laid out first, or Bottom and
             // Width read as 0.
-            builder.SetOffsetY(field.Bottom);
-            if (showAtEnd)
+            builder.SetOffsetY(view.Bottom);
+            if (aboveAnchor)
             {
                 // Shifts the bubble a third of the field's width: for a 900 px field it moves 300
                 // px.
-                builder.SetOffsetX(field.Width / 3);
+                builder.SetOffsetX(view.Width / 3);
             }
             else
             {
                 // A new builder is made for the below position, so the Y offset set earlier is
                 // lost on this path.
-                builder = new ToolTip.Builder(sourceActivity, field, view, message, PositionBelow);
+                builder = new ToolTip.Builder(context, view, rootView, message, PositionBelow);
                 builder.SetOffsetX(30);
             }
             

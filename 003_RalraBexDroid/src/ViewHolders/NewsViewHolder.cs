@@ -34,11 +34,12 @@ namespace RalraBex.Droid.ViewHolders
         /// Defaults to the Promociones template, so a caller that omits it gets the photo-tag click
         /// route.
         /// </summary>
-        public NewsViewHolder(View itemview, Action<int> listener, Context context, NewsListTemplate newsListTemplate = NewsListTemplate.Promociones) : base(itemview)
+        public NewsViewHolder(View itemview, Action<int> listener, Context context, NewsListTemplate newsListTemplate = NewsListTemplate.NewsSection) : base(itemview)
         {
             Image = itemview.FindViewById<ImageView>(Resource.Id.newsItemImage);
             ImageVideo = itemview.FindViewById<ImageView>(Resource.Id.newsItemVideoIcon);
             Title = itemview.FindViewById<TextView>(Resource.Id.newsItemTitle);
+            Description = itemview.FindViewById<TextView>(Resource.Id.newsItemDescription);
             Author = itemview.FindViewById<TextView>(Resource.Id.authorTextView);
             Separator = itemview.FindViewById<TextView>(Resource.Id.separatorTextView);
             Category = itemview.FindViewById<TextView>(Resource.Id.categoryTextView);
@@ -55,21 +56,21 @@ namespace RalraBex.Droid.ViewHolders
                 // Any other template value falls through, so the click does nothing.
                 switch (newsListTemplate)
                 {
-                    case NewsListTemplate.Promociones:
+                    case NewsListTemplate.NewsSection:
                         Intent intent = new Intent(context, typeof(NewsDetailActivity));
                         // Promociones rows carry the article id as a keyed tag on the image;
                         // Convert.ToInt32 yields 0 when that tag is null.
-                        intent.PutExtra(Extras.Promociones.ToString(), Convert.ToInt32(Image.GetTag(Resource.Id.newsItemTagPhotoId)));
-                        intent.PutExtra(Extras.NewsCaller.ToString(), NewsListTemplate.Promociones.ToString());
+                        intent.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Image.GetTag(Resource.Id.newsItemTagPhotoId)));
+                        intent.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.NewsSection.ToString());
                         context.StartActivity(intent);
                         break;
-                    case NewsListTemplate.Category:
+                    case NewsListTemplate.SearchSection:
                         Intent newsDetailView = new Intent(context, typeof(NewsDetailActivity));
                         // Category rows carry the id in Title.Tag instead, and the category name
                         // in PublicationDate.Tag, which must be set or ToString throws.
-                        newsDetailView.PutExtra(Extras.Promociones.ToString(), Convert.ToInt32(Title.Tag));
-                        newsDetailView.PutExtra(Extras.NewsCaller.ToString(), NewsListTemplate.Category.ToString());
-                        newsDetailView.PutExtra(Extras.Category.ToString(), PublicationDate.Tag.ToString());
+                        newsDetailView.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Title.Tag));
+                        newsDetailView.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.SearchSection.ToString());
+                        newsDetailView.PutExtra(Extras.NewsCategoryName.ToString(), PublicationDate.Tag.ToString());
                         context.StartActivity(newsDetailView);
                         ((Activity)context).OverridePendingTransition(Resource.Animation.slide_right_in, Resource.Animation.slide_right_out);
                         break;

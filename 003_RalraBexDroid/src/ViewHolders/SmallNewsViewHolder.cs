@@ -28,7 +28,7 @@ namespace RalraBex.Droid.ViewHolders
         /// Same click routing as NewsViewHolder, but a Category row sends no category extra to the
         /// detail screen.
         /// </summary>
-        public SmallNewsViewHolder(View itemview, Action<int> listener, Context context, NewsListTemplate newsListTemplate = NewsListTemplate.Promociones) : base(itemview)
+        public SmallNewsViewHolder(View itemview, Action<int> listener, Context context, NewsListTemplate newsListTemplate = NewsListTemplate.NewsSection) : base(itemview)
         {
             Image = itemview.FindViewById<ImageView>(Resource.Id.newsItemImage);
             ImageVideo = itemview.FindViewById<ImageView>(Resource.Id.newsItemVideoIcon);
@@ -41,20 +41,20 @@ namespace RalraBex.Droid.ViewHolders
             {
                 switch (newsListTemplate)
                 {
-                    case NewsListTemplate.Promociones:
+                    case NewsListTemplate.NewsSection:
                         Intent intent = new Intent(context, typeof(NewsDetailActivity));
                         // The transition name is set only for Promociones, yet the intent is
                         // started without shared-element options.
                         Title.TransitionName = context.GetString(Resource.String.transitionName);
-                        intent.PutExtra(Extras.Promociones.ToString(), Convert.ToInt32(Image.GetTag(Resource.Id.newsItemTagPhotoId)));
-                        intent.PutExtra(Extras.NewsCaller.ToString(), NewsListTemplate.Promociones.ToString());
+                        intent.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Image.GetTag(Resource.Id.newsItemTagPhotoId)));
+                        intent.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.NewsSection.ToString());
                         context.StartActivity(intent);
                         break;
-                    case NewsListTemplate.Category:
+                    case NewsListTemplate.SearchSection:
                         Intent newsDetailView = new Intent(context, typeof(NewsDetailActivity));
                         // The article id comes from Title.Tag; a null tag sends 0.
-                        newsDetailView.PutExtra(Extras.Promociones.ToString(), Convert.ToInt32(Title.Tag));
-                        newsDetailView.PutExtra(Extras.NewsCaller.ToString(), NewsListTemplate.Category.ToString());
+                        newsDetailView.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Title.Tag));
+                        newsDetailView.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.SearchSection.ToString());
                         context.StartActivity(newsDetailView);
                         ((Activity)context).OverridePendingTransition(Resource.Animation.slide_right_in, Resource.Animation.slide_right_out);
                         break;

@@ -11,16 +11,15 @@ namespace RalraBex.Services.Api
     public class SendService
     {
         /// <summary>
-        /// Returns true whenever serializing and sending throw no exception. PostJson's own result
-        /// is not checked.
+        /// Returns PostJson's result: true only when the API answers 200, false when it refuses the
+        /// segment or an exception is thrown.
         /// </summary>
         public bool SetSegments(SegmentModel segment)
         {
             try
             {
                 var parameters = new ParamService { Url = AppSettings.PostSegments };
-                new Services().PostJson(parameters, JsonConvert.SerializeObject(segment));
-                return true;
+                return new Services().PostJson(parameters, JsonConvert.SerializeObject(segment));
             }
             catch
             {

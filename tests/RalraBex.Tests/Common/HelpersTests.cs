@@ -1,0 +1,54 @@
+using RalraBex.Common.Helpers;
+using RalraBex.Models.Enums;
+using Xunit;
+
+namespace RalraBex.Tests.Common
+{
+    public class HelpersTests
+    {
+        [Theory]
+        [InlineData("5,7,9", 0, 0, "5^3 7^2 9^1 ")]
+        [InlineData("a,b,c,d", 0, 2, "a^2 b^1 ")]
+        [InlineData("a,b,c,d", 2, 3, "b^2 c^1 ")]
+        [InlineData("5", 2, 3, "5")]
+        public void BuildIdsForSolrQuery_BoostsTheIdsOfThePageInOrder(string ids, int from, int to, string expected)
+        {
+            Assert.Equal(expected, ids.BuildIdsForSolrQuery(from, to));
+        }
+
+        [Theory]
+        [InlineData("hELLO", "Hello")]
+        [InlineData(null, "")]
+        public void FirstCharToUpper_RaisesOnlyTheFirstLetter(string text, string expected)
+        {
+            Assert.Equal(expected, text.FirstCharToUpper());
+        }
+
+        [Fact]
+        public void RemoveDiacritics_DropsTheAccentsOnly()
+        {
+            Assert.Equal("Politica Economica y Nino", "Política Económica y Niño".RemoveDiacritics());
+        }
+
+        [Theory]
+        [InlineData("deportes-x/futbol-local", "futbol local", "deportes x")]
+        [InlineData("nacionales-hoy", "nacionales-hoy", "nacionales-hoy")]
+        [InlineData(null, null, null)]
+        public void ParsedCategoryNames_TakeTheLastOrFirstSlugPart(string slug, string last, string first)
+        {
+            Assert.Equal((last, first), (slug.GetParsedLastCategoryName(), slug.GetParsedFirstCategoryName()));
+        }
+
+        [Fact]
+        public void StripHtml_KeepsTheTextBetweenTags()
+        {
+            Assert.Equal("Gol en el minuto 89.", "<p>Gol en el <b\nclass=\"x\">minuto 89</b>.</p>".StripHtml());
+        }
+
+        [Fact]
+        public void GetEnumDescription_ReadsTheDescriptionAttribute()
+        {
+            Assert.Equal("Email inválido", ValidateFieldEnum.EmailInvalid.GetEnumDescription());
+        }
+    }
+}
