@@ -192,7 +192,7 @@ namespace RalraBex.Droid
                                 {
                                     int id = Convert.ToInt32(additionalData["id"]?.ToString());
                                     intent.PutExtra(Extras.NewsId.ToString(), id);
-                                    // FromAction is the extra that IsPushNotificationPending
+                                    // NotificationType is the extra that IsPushNotificationPending
                                     // checks, so it must be set for any push-launched start.
                                     intent.PutExtra(Extras.NotificationType.ToString(), "note");
                                     StartActivity(intent);

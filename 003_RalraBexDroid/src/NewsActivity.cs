@@ -71,7 +71,6 @@ namespace RalraBex.Droid
             newsAdapter = new NewsAdapter(news, this, this, adapterProperties);
             newsRecyclerView.SetAdapter(newsAdapter);
             swipeLayout.Refreshing = false;
-            HideLoading();
         }
 
         protected override void OnResume()
@@ -104,10 +103,11 @@ namespace RalraBex.Droid
             var application = (RalraBexApplication)Application;
             var from = application.news.Count;
             var take = Math.Min(AppSettings.NewsTakeNumber, AppSettings.MaxNewsDisplay - from);
+            var slug = GetNavegableCategoryById(categoryId);
             var resetEvent = new ManualResetEvent(false);
             ThreadPool.QueueUserWorkItem(arg =>
             {
-                application.SetNewsByCategory(categoryId, from, take, GetNavegableCategoryById(categoryId));
+                application.SetNewsByCategory(categoryId, from, take, slug);
                 resetEvent.Set();
             });
             resetEvent.WaitOne();

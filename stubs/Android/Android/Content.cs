@@ -89,7 +89,6 @@ namespace Android.Content
 
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, int value) => Put(name, value);
-        public Intent PutExtra(string name, bool value) => Put(name, value);
 
         private Intent Put(string name, object value)
         {
@@ -99,7 +98,6 @@ namespace Android.Content
 
         public string GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
         public int GetIntExtra(string name, int defaultValue) => extras.TryGetValue(name, out var v) && v is int i ? i : defaultValue;
-        public bool GetBooleanExtra(string name, bool defaultValue) => extras.TryGetValue(name, out var v) && v is bool b ? b : defaultValue;
 
         public Intent AddFlags(ActivityFlags flags)
         {

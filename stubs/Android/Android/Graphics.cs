@@ -72,7 +72,7 @@ namespace Android.Graphics
 
 namespace Android.Graphics.Drawables
 {
-    public class Drawable : Java.Lang.Object
+    public partial class Drawable : Java.Lang.Object
     {
         public Drawable()
         {

@@ -25,8 +25,6 @@ namespace Android.OS
             Android.App.ActivityThread.Post(action, delayMillis);
             return true;
         }
-
-        public bool Post(Action action) => PostDelayed(action, 0);
     }
 }
 

@@ -203,13 +203,6 @@ namespace Android.Widget
         }
     }
 
-    public class Switch : CompoundButton
-    {
-        public Switch(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-    }
-
     /// <summary>
     /// A radio button only checks itself; checking it unchecks the others of its RadioGroup,
     /// which raises the group's CheckedChange.

@@ -154,10 +154,6 @@ namespace AndroidX.RecyclerView.Widget
             public virtual int GetItemViewType(int position) => 0;
 
             public void NotifyDataSetChanged() => Recycler?.Bind();
-
-            public void NotifyItemRemoved(int position) => Recycler?.Bind();
-
-            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Recycler?.Bind();
         }
 
         public abstract class ViewHolder : Java.Lang.Object
