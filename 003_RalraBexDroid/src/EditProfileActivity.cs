@@ -143,7 +143,7 @@ namespace RalraBex.Droid
                 {
                     currentUser = userRequest;
 
-                    // The stored LoginData is overwritten so the edited profile survives a
+                    // The stored UserData is overwritten so the edited profile survives a
                     // restart; it is written only after the server reports success.
                     new SharedPreferencesHelper(this).SaveKey(SharedPreferencesKey.UserData.ToString(), JsonConvert.SerializeObject(currentUser));
 

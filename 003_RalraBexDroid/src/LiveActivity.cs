@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Google.Android.Material.Button;
 using System;
 using System.Threading;
 using RalraBex.Common;

@@ -161,7 +161,7 @@ namespace RalraBex.Droid
 
         #region private methods
         /// <summary>
-        /// LoginData, IsFirstTime false and LoginType are stored together before currentUser is set
+        /// UserData, AvoidLogin false and LoginType are stored together before currentUser is set
         /// and MainActivity opens; login is finished so Back does not return to it.
         /// </summary>
         private void SaveLoginInfoAndRedirect(LoginType loginType)

@@ -1,5 +1,7 @@
 // Stand-in of the Tooltips library: a bubble view with the message, added to the root layout
-// given to the builder, and removed when dismissed.
+// given to the builder, at most one per anchor view, and removed when dismissed or tapped.
+using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
@@ -55,6 +57,7 @@ namespace Com.Tomergoldst.Tooltips
     public class ToolTipsManager : Java.Lang.Object
     {
         private readonly ITipListener listener;
+        private readonly Dictionary<View, View> tips = new Dictionary<View, View>();
 
         public ToolTipsManager(ITipListener listener)
         {
@@ -63,8 +66,12 @@ namespace Com.Tomergoldst.Tooltips
 
         public View Show(ToolTip toolTip)
         {
+            if (tips.TryGetValue(toolTip.Anchor, out var shown))
+                return shown;
             var bubble = new TextView(toolTip.Context) { Text = toolTip.Message };
+            bubble.Click += (sender, e) => Dismiss(bubble, true);
             toolTip.RootView.AddView(bubble);
+            tips[toolTip.Anchor] = bubble;
             return bubble;
         }
 
@@ -72,6 +79,7 @@ namespace Com.Tomergoldst.Tooltips
         {
             if (view.Parent == null)
                 return false;
+            tips.Remove(tips.First(t => t.Value == view).Key);
             view.Parent.RemoveView(view);
             listener.OnTipDismissed(view, view.Id, byUser);
             return true;

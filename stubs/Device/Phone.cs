@@ -73,7 +73,7 @@ namespace Device
                     Find<SearchView>(target).SetQuery(rest ?? string.Empty, true);
                     break;
                 case "refresh":
-                    Find<SwipeRefreshLayout>(target).Pull();
+                    ((SwipeRefreshLayout)Find<RecyclerView>(target).Parent).Pull();
                     break;
                 case "scroll":
                     Find<RecyclerView>(target).ScrollToEnd();

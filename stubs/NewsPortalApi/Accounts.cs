@@ -45,6 +45,7 @@ namespace NewsPortalApi
                         user[key] = Value(key, form[key]);
                     }
                 }
+                store.Save();
                 return Portal.Json(new { Message = "Perfil actualizado" });
             });
             app.MapPost("/api/Account/Register", async (HttpRequest request) =>
@@ -71,6 +72,7 @@ namespace NewsPortalApi
                         ["CreationDate"] = DateTime.Now.ToString("s")
                     });
                 }
+                store.Save();
                 return Results.Ok();
             });
             app.MapPost("/api/Account/ForgotPassword", async (HttpRequest request) =>

@@ -1,7 +1,5 @@
 // Stand-in of the news portal's servers: one web application serving the API (at /), the site's
-// header (at /), the push-sending API (under /api) and the static images (under /static).
-using System.Buffers.Binary;
-using System.IO.Compression;
+// header (at /) and the push-sending API (under /api).
 using System.Text;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
@@ -11,8 +9,6 @@ namespace NewsPortalApi
 {
     public static class Portal
     {
-        private static readonly byte[] BlankPng = Png();
-
         /// <summary>
         /// Builds the portal over the given store (by default the one data.json holds); it
         /// listens on --urls, or on http://127.0.0.1:5080.
@@ -69,9 +65,9 @@ namespace NewsPortalApi
                     return Results.BadRequest();
                 }
                 store.Segments[segment.UserId] = segment;
+                store.Save();
                 return Results.Ok();
             });
-            app.MapGet("/static/{**path}", (string path) => Results.Bytes(BlankPng, "image/png"));
             Accounts.Map(app, store);
             return app;
         }
@@ -82,44 +78,6 @@ namespace NewsPortalApi
         public static IResult Json(object value, int status = 200)
         {
             return Results.Text(JsonConvert.SerializeObject(value), "application/json", Encoding.UTF8, status);
-        }
-
-        /// <summary>
-        /// A 1x1 transparent PNG: signature, IHDR, IDAT (one zlib-compressed scanline), IEND.
-        /// </summary>
-        private static byte[] Png()
-        {
-            var png = new MemoryStream();
-            png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
-            Chunk(png, "IHDR", new byte[] { 0, 0, 0, 1, 0, 0, 0, 1, 8, 6, 0, 0, 0 });
-            var pixels = new MemoryStream();
-            using (var zlib = new ZLibStream(pixels, CompressionLevel.Optimal, true))
-            {
-                zlib.Write(new byte[5]);
-            }
-            Chunk(png, "IDAT", pixels.ToArray());
-            Chunk(png, "IEND", new byte[0]);
-            return png.ToArray();
-        }
-
-        private static void Chunk(Stream png, string type, byte[] data)
-        {
-            var body = Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
-            var number = new byte[4];
-            BinaryPrimitives.WriteInt32BigEndian(number, data.Length);
-            png.Write(number);
-            png.Write(body);
-            uint crc = 0xFFFFFFFF;
-            foreach (var b in body)
-            {
-                crc ^= b;
-                for (int k = 0; k < 8; k++)
-                {
-                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
-                }
-            }
-            BinaryPrimitives.WriteUInt32BigEndian(number, ~crc);
-            png.Write(number);
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in of the news portal's servers: the in-memory data behind every answer, loaded from
-// data.json, plus what the app sends (registered users, tokens, segments, password resets).
+// data.json, plus what the app sends (registered users, tokens, segments, password resets); users,
+// tokens and segments are kept in a state file when one is given.
 using System.Collections.Concurrent;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -32,14 +33,20 @@ namespace NewsPortalApi
         public ConcurrentQueue<string> PasswordResets { get; } = new ConcurrentQueue<string>();
 
         /// <summary>
-        /// Reads the data file (by default data.json beside the assembly). Dates stay strings.
+        /// File that keeps what the app changed (users, tokens, segments) across restarts, or null.
         /// </summary>
-        public static PortalStore Load(string path = null)
+        public string StatePath { get; private set; }
+
+        /// <summary>
+        /// Reads the data file (by default data.json beside the assembly), then the state file when
+        /// it exists. Dates stay strings.
+        /// </summary>
+        public static PortalStore Load(string path = null, string statePath = null)
         {
-            var text = File.ReadAllText(path ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
-            var data = JsonConvert.DeserializeObject<JObject>(text, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
+            var data = Read(path ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
             var store = new PortalStore
             {
+                StatePath = statePath,
                 Menus = List(data["Menus"]),
                 Weather = List(data["Weather"]),
                 Users = List(data["Users"]),
@@ -51,7 +58,39 @@ namespace NewsPortalApi
             {
                 store.Collections[name] = List(data[name]);
             }
+            if (statePath != null && File.Exists(statePath))
+            {
+                var state = Read(statePath);
+                store.Users = List(state["Users"]);
+                foreach (var token in state["Tokens"].ToObject<Dictionary<string, string>>())
+                {
+                    store.Tokens[token.Key] = token.Value;
+                }
+                foreach (var segment in state["Segments"].ToObject<Dictionary<string, Segment>>())
+                {
+                    store.Segments[segment.Key] = segment.Value;
+                }
+            }
             return store;
+        }
+
+        private static JObject Read(string path)
+        {
+            return JsonConvert.DeserializeObject<JObject>(File.ReadAllText(path), new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
+        }
+
+        /// <summary>
+        /// Writes users, tokens and segments to the state file, when there is one.
+        /// </summary>
+        public void Save()
+        {
+            lock (Users)
+            {
+                if (StatePath != null)
+                {
+                    File.WriteAllText(StatePath, JsonConvert.SerializeObject(new { Users, Tokens, Segments }));
+                }
+            }
         }
 
         private static List<JObject> List(JToken token)
@@ -79,6 +118,7 @@ namespace NewsPortalApi
         {
             var token = Guid.NewGuid().ToString("N");
             Tokens[token] = (string)user["Email"];
+            Save();
             return token;
         }
     }

@@ -16,19 +16,19 @@ namespace NewsPortalApi
         }
 
         /// <summary>
-        /// Documents matching q and every fq, by score (sum of the boosts of the clauses matched)
-        /// descending, ties by sort; numFound counts them all, docs holds the page.
+        /// Documents matching q and every fq, by sort when one is given, else by score (sum of the
+        /// boosts of the clauses matched) descending; numFound counts them all, docs holds the page.
         /// </summary>
         public static object Answer(List<JObject> docs, string q, string[] fq, string sort, int start, int rows)
         {
-            var hits = docs.Select(d => (Doc: d, Score: Score(d, q)))
-                .Where(h => h.Score != null && fq.All(f => Score(h.Doc, f) != null))
-                .OrderByDescending(h => h.Score);
+            var matched = docs.Select(d => (Doc: d, Score: Score(d, q)))
+                .Where(h => h.Score != null && fq.All(f => Score(h.Doc, f) != null));
+            var hits = matched.OrderByDescending(h => h.Score);
             if (!string.IsNullOrEmpty(sort))
             {
                 var parts = sort.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 Func<(JObject Doc, double? Score), IComparable> key = h => Key(Text(h.Doc[parts[0]]));
-                hits = parts.Length > 1 && parts[1].Equals("desc", StringComparison.OrdinalIgnoreCase) ? hits.ThenByDescending(key) : hits.ThenBy(key);
+                hits = parts.Length > 1 && parts[1].Equals("desc", StringComparison.OrdinalIgnoreCase) ? matched.OrderByDescending(key) : matched.OrderBy(key);
             }
             var found = hits.Select(h => h.Doc).ToList();
             return new
@@ -171,12 +171,14 @@ namespace NewsPortalApi
         }
 
         /// <summary>
-        /// Text without tags, accents and case, for phrase matching.
+        /// The words of a text without tags, accents and case, each between spaces, so that a
+        /// phrase matches whole words.
         /// </summary>
         private static string Fold(string text)
         {
             var plain = Regex.Replace(text ?? "", "<[^>]*>", " ").Normalize(NormalizationForm.FormD);
-            return new string(plain.Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark).ToArray()).ToLowerInvariant();
+            var folded = new string(plain.Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark).ToArray()).ToLowerInvariant();
+            return " " + string.Join(" ", Regex.Split(folded, @"\W+").Where(w => w.Length > 0)) + " ";
         }
     }
 }

@@ -74,7 +74,6 @@ namespace RalraBex.Droid.Adapters
                 featured.Description.Text = item.Description_en?.StripHtml();
                 featured.Author.Text = item.GetAuthors();
                 featured.PublicationDate.Text = DateTime.TryParse(item.PublicationDate, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date) ? date.ToString("dd/MM/yyyy HH:mm") : item.PublicationDate;
-                featured.PublicationDate.Tag = category;
                 BindCommon(featured.Image, featured.ImageVideo, featured.Title, featured.Category, item, category);
             }
             else if (holder is SmallNewsViewHolder small)
@@ -84,12 +83,11 @@ namespace RalraBex.Droid.Adapters
         }
 
         /// <summary>
-        /// The rows' click routes read the news id from the image's tag or from the title's tag.
+        /// The rows' click routes read the news id from the image's tag.
         /// </summary>
         private void BindCommon(ImageView image, ImageView videoIcon, TextView title, TextView categoryView, NewsModel item, string category)
         {
             title.Text = item.Title_en;
-            title.Tag = item.Id;
             categoryView.Text = category.FirstCharToUpper();
             categoryView.SetTextColor(Color.ParseColor(AppHelper.GetCategoryColor(category)));
             image.SetTag(Resource.Id.newsItemTagPhotoId, item.Id);

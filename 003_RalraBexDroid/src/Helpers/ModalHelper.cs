@@ -64,7 +64,7 @@ namespace RalraBex.Droid.Helpers
                         });
                     }
                     break;
-                // The Info button only closes the dialog and never calls PositiveAction.
+                // The OkOnly button only closes the dialog and never calls PositiveAction.
                 case ModalType.OkOnly:
                     if (WithPositive)
                     {
@@ -74,7 +74,7 @@ namespace RalraBex.Droid.Helpers
                         });
                     }
                     break;
-                // OkOption offers at most one button, so no negative action is ever wired.
+                // OkOnlyWithAction offers at most one button, so no negative action is ever wired.
                 case ModalType.OkOnlyWithAction:
                     if (WithPositive)
                     {

@@ -31,7 +31,7 @@ namespace RalraBex.Droid.ViewHolders
 
         #region Constructors
         /// <summary>
-        /// Defaults to the Promociones template, so a caller that omits it gets the photo-tag click
+        /// Defaults to the NewsSection template, so a caller that omits it gets the photo-tag click
         /// route.
         /// </summary>
         public NewsViewHolder(View itemview, Action<int> listener, Context context, NewsListTemplate newsListTemplate = NewsListTemplate.NewsSection) : base(itemview)
@@ -58,7 +58,7 @@ namespace RalraBex.Droid.ViewHolders
                 {
                     case NewsListTemplate.NewsSection:
                         Intent intent = new Intent(context, typeof(NewsDetailActivity));
-                        // Promociones rows carry the article id as a keyed tag on the image;
+                        // NewsSection rows carry the article id as a keyed tag on the image;
                         // Convert.ToInt32 yields 0 when that tag is null.
                         intent.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Image.GetTag(Resource.Id.newsItemTagPhotoId)));
                         intent.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.NewsSection.ToString());
@@ -66,7 +66,7 @@ namespace RalraBex.Droid.ViewHolders
                         break;
                     case NewsListTemplate.SearchSection:
                         Intent newsDetailView = new Intent(context, typeof(NewsDetailActivity));
-                        // Category rows carry the id in Title.Tag instead, and the category name
+                        // SearchSection rows carry the id in Title.Tag instead, and the category name
                         // in PublicationDate.Tag, which must be set or ToString throws.
                         newsDetailView.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Title.Tag));
                         newsDetailView.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.SearchSection.ToString());

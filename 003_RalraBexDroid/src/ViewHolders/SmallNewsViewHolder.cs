@@ -25,7 +25,7 @@ namespace RalraBex.Droid.ViewHolders
 
         #region Constructors
         /// <summary>
-        /// Same click routing as NewsViewHolder, but a Category row sends no category extra to the
+        /// Same click routing as NewsViewHolder, but a SearchSection row sends no category extra to the
         /// detail screen.
         /// </summary>
         public SmallNewsViewHolder(View itemview, Action<int> listener, Context context, NewsListTemplate newsListTemplate = NewsListTemplate.NewsSection) : base(itemview)
@@ -43,7 +43,7 @@ namespace RalraBex.Droid.ViewHolders
                 {
                     case NewsListTemplate.NewsSection:
                         Intent intent = new Intent(context, typeof(NewsDetailActivity));
-                        // The transition name is set only for Promociones, yet the intent is
+                        // The transition name is set only for NewsSection, yet the intent is
                         // started without shared-element options.
                         Title.TransitionName = context.GetString(Resource.String.transitionName);
                         intent.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Image.GetTag(Resource.Id.newsItemTagPhotoId)));

@@ -85,7 +85,6 @@ namespace Android.Content
         public string Action { get; private set; }
         public Android.Net.Uri Data { get; set; }
         public string Type { get; private set; }
-        public ActivityFlags Flags { get; private set; }
 
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, int value) => Put(name, value);
@@ -99,11 +98,7 @@ namespace Android.Content
         public string GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
         public int GetIntExtra(string name, int defaultValue) => extras.TryGetValue(name, out var v) && v is int i ? i : defaultValue;
 
-        public Intent AddFlags(ActivityFlags flags)
-        {
-            Flags |= flags;
-            return this;
-        }
+        public Intent AddFlags(ActivityFlags flags) => this;
 
         public Intent SetType(string type)
         {

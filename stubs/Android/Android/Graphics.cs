@@ -84,9 +84,10 @@ namespace Android.Graphics.Drawables
         }
 
         public string Name { get; }
-        public Color ColorFilter { get; private set; }
 
-        public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = color;
+        public void SetColorFilter(Color color, PorterDuff.Mode mode)
+        {
+        }
     }
 
     public class ColorDrawable : Drawable

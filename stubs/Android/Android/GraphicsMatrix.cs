@@ -7,7 +7,7 @@ namespace Android.Graphics
 {
     public class Matrix : Java.Lang.Object
     {
-        public const int MscaleX = 0, MskewX = 1, MtransX = 2, MskewY = 3, MscaleY = 4, MtransY = 5;
+        public const int MscaleX = 0, MskewY = 3;
 
         private float[] v = { 1, 0, 0, 0, 1, 0, 0, 0, 1 };
 
@@ -15,22 +15,11 @@ namespace Android.Graphics
         {
         }
 
-        public Matrix(Matrix src)
-        {
-            Set(src);
-        }
-
-        public bool IsIdentity => v.SequenceEqual(new float[] { 1, 0, 0, 0, 1, 0, 0, 0, 1 });
-
         public void Reset() => v = new float[] { 1, 0, 0, 0, 1, 0, 0, 0, 1 };
 
         public void Set(Matrix src) => v = src == null ? new float[] { 1, 0, 0, 0, 1, 0, 0, 0, 1 } : (float[])src.v.Clone();
 
         public void GetValues(float[] values) => Array.Copy(v, values, 9);
-
-        public void SetValues(float[] values) => v = values.Take(9).ToArray();
-
-        public void SetTranslate(float dx, float dy) => v = new float[] { 1, 0, dx, 0, 1, dy, 0, 0, 1 };
 
         public void SetScale(float sx, float sy) => SetScale(sx, sy, 0, 0);
 
@@ -47,8 +36,6 @@ namespace Android.Graphics
         }
 
         public bool PostTranslate(float dx, float dy) => PostConcat(new float[] { 1, 0, dx, 0, 1, dy, 0, 0, 1 });
-
-        public bool PostScale(float sx, float sy) => PostScale(sx, sy, 0, 0);
 
         public bool PostScale(float sx, float sy, float px, float py) => PostConcat(new[] { sx, 0, px - sx * px, 0, sy, py - sy * py, 0, 0, 1 });
 
@@ -134,10 +121,6 @@ namespace Android.Graphics
         public float Width() => Right - Left;
 
         public float Height() => Bottom - Top;
-
-        public float CenterX() => (Left + Right) / 2;
-
-        public float CenterY() => (Top + Bottom) / 2;
 
         /// <summary>
         /// Left and top edges are inside, right and bottom edges outside, as on Android.

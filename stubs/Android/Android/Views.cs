@@ -239,8 +239,7 @@ namespace Android.Views
 
         private View Create(XElement element)
         {
-            var attrs = new AttributeSet(element);
-            var view = (View)Activator.CreateInstance(FindType(element.Name.LocalName), context, attrs);
+            var view = (View)Activator.CreateInstance(FindType(element.Name.LocalName), context, new AttributeSet());
             var id = (string)element.Attribute(android + "id");
             if (id != null)
                 view.Id = ResourceTable.Id(id);
@@ -282,19 +281,10 @@ namespace Android.Util
 {
     public interface IAttributeSet
     {
-        string GetAttributeValue(string namespaceUri, string name);
     }
 
     internal class AttributeSet : Java.Lang.Object, IAttributeSet
     {
-        private readonly XElement element;
-
-        public AttributeSet(XElement element)
-        {
-            this.element = element;
-        }
-
-        public string GetAttributeValue(string namespaceUri, string name) => (string)element.Attribute(XName.Get(name, namespaceUri ?? ""));
     }
 
     public enum ComplexUnitType

@@ -1,5 +1,6 @@
-// Stand-in of Android.Widget: the widgets keep real state (text raising TextChanged, checked
-// state raising CheckedChange on change only, the image shown) for the phone to read and drive.
+// Stand-in of Android.Widget: the widgets keep real state (text raising TextChanged on every set,
+// checked state raising CheckedChange on change only, the image shown) for the phone to read and
+// drive.
 using System;
 using Android.App;
 using Android.Content;
@@ -86,10 +87,8 @@ namespace Android.Widget
             get => text;
             set
             {
-                var old = text;
                 text = value ?? string.Empty;
-                if (old != text)
-                    TextChanged?.Invoke(this, new TextChangedEventArgs(text));
+                TextChanged?.Invoke(this, new TextChangedEventArgs(text));
             }
         }
 
@@ -235,14 +234,11 @@ namespace Android.Widget
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
-        public int CheckedRadioButtonId { get; private set; } = -1;
-
         internal void Select(RadioButton button)
         {
             for (var i = 0; i < ChildCount; i++)
                 if (GetChildAt(i) is RadioButton other && other != button)
                     other.Checked = false;
-            CheckedRadioButtonId = button.Id;
             CheckedChange?.Invoke(this, new CheckedChangeEventArgs(button.Id));
         }
 

@@ -13,7 +13,6 @@ namespace AndroidX.DrawerLayout.Widget
     [Android.Runtime.Register("androidx/drawerlayout/widget/DrawerLayout")]
     public class DrawerLayout : ViewGroup
     {
-        public const int LockModeUnlocked = 0;
         public const int LockModeLockedClosed = 1;
 
         public DrawerLayout(Context context) : base(context)
@@ -95,8 +94,6 @@ namespace AndroidX.RecyclerView.Widget
         {
         }
 
-        public Adapter GetAdapter() => adapter;
-
         public void SetLayoutManager(LayoutManager layout)
         {
             this.layout = layout;
@@ -121,10 +118,7 @@ namespace AndroidX.RecyclerView.Widget
             RemoveAllViews();
             for (var position = 0; adapter != null && position < adapter.ItemCount; position++)
             {
-                var viewType = adapter.GetItemViewType(position);
-                var holder = adapter.OnCreateViewHolder(this, viewType);
-                holder.ItemViewType = viewType;
-                holder.AdapterPosition = position;
+                var holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(position));
                 adapter.OnBindViewHolder(holder, position);
                 AddView(holder.ItemView);
             }
@@ -164,8 +158,6 @@ namespace AndroidX.RecyclerView.Widget
             }
 
             public View ItemView { get; }
-            public int AdapterPosition { get; internal set; }
-            public int ItemViewType { get; internal set; }
         }
 
         public abstract class LayoutManager : Java.Lang.Object

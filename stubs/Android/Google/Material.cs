@@ -36,14 +36,3 @@ namespace Google.Android.Material.TextField
         }
     }
 }
-
-namespace Google.Android.Material.Button
-{
-    [global::Android.Runtime.Register("com/google/android/material/button/MaterialButton")]
-    public class MaterialButton : global::Android.Widget.Button
-    {
-        public MaterialButton(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-    }
-}

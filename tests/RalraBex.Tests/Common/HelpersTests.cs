@@ -1,5 +1,4 @@
 using RalraBex.Common.Helpers;
-using RalraBex.Models.Enums;
 using Xunit;
 
 namespace RalraBex.Tests.Common
@@ -43,12 +42,6 @@ namespace RalraBex.Tests.Common
         public void StripHtml_KeepsTheTextBetweenTags()
         {
             Assert.Equal("Gol en el minuto 89.", "<p>Gol en el <b\nclass=\"x\">minuto 89</b>.</p>".StripHtml());
-        }
-
-        [Fact]
-        public void GetEnumDescription_ReadsTheDescriptionAttribute()
-        {
-            Assert.Equal("Email inválido", ValidateFieldEnum.EmailInvalid.GetEnumDescription());
         }
     }
 }

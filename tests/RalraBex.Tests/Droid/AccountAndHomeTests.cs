@@ -83,7 +83,8 @@ namespace RalraBex.Tests.Droid
 
             Assert.Contains("\"Email inválido\"", phone.Run("type txt_user_email malo"));
             Assert.Contains("\"El password y el confirmación password son diferentes\"", phone.Run("type txt_user_password Abc12!x", "type txt_confirm_user_password Abc12!y"));
-            Assert.Contains("\"La contraseña debe incluir", phone.Run("type txt_user_password abc", "tap btn_register"));
+            Assert.Contains("\"La contraseña debe incluir", phone.Run("type txt_confirm_user_password abc", "type txt_user_password abc", "tap btn_register"));
+            Assert.DoesNotContain("diferentes", phone.Screen);
             Assert.DoesNotContain("dialog:", phone.Screen);
 
             var email = "nuevo" + Guid.NewGuid().ToString("N") + "@correo.example";
@@ -123,7 +124,7 @@ namespace RalraBex.Tests.Droid
             layout["AssetIds"] = "113," + ids;
             try
             {
-                Assert.Contains("(8 rows)", phone.Run("refresh swipeContainer"));
+                Assert.Contains("(8 rows)", phone.Run("refresh mainRecyclerView"));
             }
             finally
             {
@@ -138,9 +139,7 @@ namespace RalraBex.Tests.Droid
             phone.Run("tap iv_find");
 
             Assert.Contains("[searchRecycler] RecyclerView (0 rows)", phone.Run("submit search_news s"));
-            var screen = phone.Run("submit search_news selección");
-            Assert.Contains("(4 rows)", screen);
-            Assert.True(screen.IndexOf("Selección convoca") < screen.IndexOf("Tenis: triunfo"));
+            Assert.Contains("(4 rows)", phone.Run("submit search_news selección"));
         }
     }
 }

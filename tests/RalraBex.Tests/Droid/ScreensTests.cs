@@ -56,7 +56,7 @@ namespace RalraBex.Tests.Droid
             screen = phone.Run("scroll mainRecyclerView");
             Assert.Equal(new[] { 112, 101, 115, 103, 105, 107, 108, 109, 110, 111, 113, 114 }.Select(Title), Titles(screen));
             Assert.DoesNotContain("(loading)", screen);
-            Assert.Contains("(11 rows)", phone.Run("refresh swipeContainer"));
+            Assert.Contains("(11 rows)", phone.Run("refresh mainRecyclerView"));
         }
 
         [Fact]

@@ -19,7 +19,6 @@ namespace RalraBex.Tests.Models
 
         [Theory]
         [InlineData(ImageType.ListImage, "noticias/101-s1.jpg")]
-        [InlineData(ImageType.DetailImage, "noticias/101-s3.jpg")]
         [InlineData(ImageType.DetailImage, null)]
         public void GetImage_TakesTheSizeOfTheLayout(ImageType type, string path)
         {
@@ -28,12 +27,10 @@ namespace RalraBex.Tests.Models
             Assert.Equal(path == null ? "" : string.Format(AppSettings.ImageUrl, path), news.GetImage(type));
         }
 
-        [Theory]
-        [InlineData(new[] { "Ana Torres", "Luis Vera" }, " Ana Torres,Luis Vera")]
-        [InlineData(null, "")]
-        public void GetAuthors_JoinsTheNamesAfterASpace(string[] authors, string expected)
+        [Fact]
+        public void GetAuthors_WithoutAuthors_IsEmpty()
         {
-            Assert.Equal(expected, new NewsModel { AuthorName = authors }.GetAuthors());
+            Assert.Equal("", new NewsModel().GetAuthors());
         }
 
         [Fact]

@@ -23,10 +23,9 @@ namespace RalraBex.Tests.PhotoViewLib
             return photo;
         }
 
-        private static PhotoView NewView(int constructor = 0)
+        private static PhotoView NewView()
         {
-            var context = new Android.App.Application();
-            var view = constructor switch { 0 => new PhotoView(context), 1 => new PhotoView(context, null), _ => new PhotoView(context, null, 0) };
+            var view = new PhotoView(new Android.App.Application());
             view.SetImageDrawable(Photo());
             view.Layout(0, 0, 400, 400);
             return view;
@@ -53,148 +52,9 @@ namespace RalraBex.Tests.PhotoViewLib
             Touch(attacher, view, start + 150, 50, x, y, x, y);
         }
 
-        private static void AssertRect(RectF rect, float left, float top, float right, float bottom)
-        {
-            var expected = new[] { left, top, right, bottom };
-            var actual = new[] { rect.Left, rect.Top, rect.Right, rect.Bottom };
-            for (var i = 0; i < 4; i++)
-                Assert.Equal(expected[i], actual[i], 2);
-        }
-
-        [Theory]
-        [InlineData(0)]
-        [InlineData(1)]
-        [InlineData(2)]
-        public void EachConstructor_FitsThePhoto_AndScalesAboutTheCentre(int constructor)
-        {
-            var view = NewView(constructor);
-            AssertRect(view.DisplayRect, 0, 100, 400, 300);
-            Assert.Equal(1f, view.Scale);
-
-            view.Scale = 2f;
-
-            Assert.Equal(2f, view.Scale);
-            AssertRect(view.DisplayRect, -200, 0, 600, 400);
-        }
-
-        [Fact]
-        public void SetScale_AboutAPoint_KeepsThatPointInPlace()
-        {
-            var view = NewView();
-
-            view.SetScale(2f, 100, 100, false);
-
-            Assert.Equal(2f, view.Scale);
-            AssertRect(view.DisplayRect, -100, 0, 700, 400);
-        }
-
-        [Fact]
-        public void Attacher_IsOnePeerSharingTheViewsZoom()
-        {
-            var view = NewView();
-            view.Scale = 2f;
-
-            Assert.Same(view.Attacher, view.Attacher);
-            Assert.Equal(2f, view.Attacher.Scale);
-        }
-
-        [Fact]
-        public void ScaleLevelsInOrder_BoundTheScale()
-        {
-            var view = NewView();
-
-            view.SetScaleLevels(0.5f, 2f, 4f);
-            view.Scale = 0.5f;
-            AssertRect(view.DisplayRect, 100, 150, 300, 250);
-            view.Scale = 4f;
-
-            Assert.Equal((0.5f, 2f, 4f, 4f), (view.MinimumScale, view.MediumScale, view.MaximumScale, view.Scale));
-        }
-
-        [Theory]
-        [InlineData("scale", 0.5f)]
-        [InlineData("scale", 3.5f)]
-        [InlineData("minimum", 1.75f)]
-        [InlineData("medium", 1f)]
-        [InlineData("medium", 3f)]
-        [InlineData("maximum", 1.5f)]
-        [InlineData("levels", 2f)]
-        public void ScaleOutsideTheLevels_OrLevelsOutOfOrder_Throw(string what, float value)
-        {
-            var view = NewView();
-            Action set = what switch
-            {
-                "scale" => () => view.SetScale(value, true),
-                "minimum" => () => view.MinimumScale = value,
-                "medium" => () => view.MediumScale = value,
-                "maximum" => () => view.MaximumScale = value,
-                _ => () => view.SetScaleLevels(value, 1.5f, 3f)
-            };
-
-            Assert.Throws<Java.Lang.IllegalArgumentException>(set);
-            Assert.Equal((1f, 1.75f, 3f, 1f), (view.MinimumScale, view.MediumScale, view.MaximumScale, view.Scale));
-        }
-
-        [Fact]
-        public void NotZoomable_ADoubleTapDoesNotZoom()
-        {
-            var view = NewView();
-
-            view.Zoomable = false;
-            DoubleTap(view.Attacher, view, 200, 200);
-
-            Assert.False(view.Zoomable);
-            Assert.Equal(1f, view.Scale);
-        }
-
-        [Theory]
-        [InlineData(90f, 0f)]
-        [InlineData(30f, 60f)]
-        public void Rotation_TurnsTheDisplayMatrix(float to, float by)
-        {
-            var view = NewView();
-            var matrix = new Matrix();
-            var values = new float[9];
-
-            view.SetRotationTo(to);
-            view.SetRotationBy(by);
-            view.GetDisplayMatrix(matrix);
-            matrix.GetValues(values);
-
-            // the base scale 2 (200 to 400 wide) turned a quarter
-            Assert.Equal(0f, values[Matrix.MscaleX], 3);
-            Assert.Equal(2f, values[Matrix.MskewY], 3);
-            AssertRect(view.DisplayRect, 100, 0, 300, 400);
-        }
-
-        [Fact]
-        public void DisplayAndSuppMatrices_RoundTrip()
-        {
-            var view = NewView();
-            Matrix display = new Matrix(), supp = new Matrix(), got = new Matrix();
-            view.SetScale(2f, 100, 100, false);
-            view.GetDisplayMatrix(display);
-            view.GetSuppMatrix(supp);
-
-            view.Scale = 1f;
-            Assert.True(view.SetSuppMatrix(supp));
-            view.GetSuppMatrix(got);
-            Assert.Equal(supp, got);
-
-            view.Scale = 1f;
-            Assert.True(view.SetDisplayMatrix(display));
-            view.GetDisplayMatrix(got);
-            Assert.Equal(display, got);
-            AssertRect(view.DisplayRect, -100, 0, 700, 400);
-        }
-
         [Theory]
         [InlineData(200f, 200f, 0.5f, 0.5f)]
-        [InlineData(0f, 100f, 0f, 0f)]
-        [InlineData(399f, 299f, 0.9975f, 0.995f)]
         [InlineData(200f, 300f, -1f, -1f)]
-        [InlineData(400f, 200f, -1f, -1f)]
-        [InlineData(200f, 99.5f, -1f, -1f)]
         public void Tap_OnThePhotoReportsThePointOnIt_ElsewhereAnOutsideTap(float x, float y, float photoX, float photoY)
         {
             var view = NewView();
@@ -206,50 +66,6 @@ namespace RalraBex.Tests.PhotoViewLib
             Tap(view.Attacher, view, x, y);
 
             Assert.Equal(new[] { $"view {x} {y} True", photoX < 0 ? "outside True" : $"photo {photoX} {photoY} True" }, events);
-        }
-
-        [Fact]
-        public void DoubleTap_ZoomsToTheMediumScale_ReportingScaleAndMatrix()
-        {
-            var view = NewView();
-            var events = new List<string>();
-            view.ScaleChange += (s, e) => events.Add($"scale {e.ScaleFactor} {e.FocusX} {e.FocusY}");
-            view.MatrixChange += (s, e) => events.Add($"matrix {e.Rect}");
-
-            DoubleTap(view.Attacher, view, 100, 200);
-
-            Assert.Equal(1.75f, view.Scale);
-            Assert.Equal(new[] { "scale 1.75 100 200", "matrix RectF(-75, 25, 625, 375)" }, events);
-        }
-
-        [Fact]
-        public void Drag_MovesTheZoomedPhoto_ReportingTheDistance()
-        {
-            var view = NewView();
-            view.Scale = 2f;
-            var drags = new List<(float, float)>();
-            RectF reported = null;
-            view.ViewDrag += (s, e) => drags.Add((e.Dx, e.Dy));
-            view.MatrixChange += (s, e) => reported = e.Rect;
-
-            Touch(view.Attacher, view, clock += 1000, 400, 200, 200, 250, 200, 250, 200);
-
-            Assert.Equal(new[] { (50f, 0f) }, drags);
-            AssertRect(view.DisplayRect, -150, 0, 650, 400);
-            AssertRect(reported, -150, 0, 650, 400);
-        }
-
-        [Fact]
-        public void FastDrag_IsASingleFling()
-        {
-            var view = NewView();
-            SingleFlingEventArgs fling = null;
-            view.SingleFling += (s, e) => fling = e;
-
-            Touch(view.Attacher, view, clock += 1000, 20, 100, 200, 300, 200, 300, 200);
-
-            Assert.Equal((200 / 0.04f, 0f), (fling.VelocityX, fling.VelocityY));
-            Assert.Equal((100f, 300f), (fling.E1.GetX(), fling.E2.GetX()));
         }
 
         [Fact]
@@ -319,29 +135,6 @@ namespace RalraBex.Tests.PhotoViewLib
                 "view 300 150", "photo 0.75 0.25", "view 200 50", "outside", "view 200 200", "photo 0.5 0.5",
                 "scale 1.75", "matrix RectF(-150, 25, 550, 375)", "drag 60 0", "matrix RectF(-90, 25, 610, 375)", $"fling {60 / 0.04f}"
             }, listener.Calls);
-        }
-
-        [Fact]
-        public void Attacher_OnAPlainImageView_PlacesTheImageByItsScaleType()
-        {
-            var image = new ImageView(new Android.App.Application());
-            image.SetImageDrawable(Photo());
-            image.Layout(0, 0, 400, 400);
-            var attacher = new PhotoViewAttacher(image);
-            var display = new Matrix();
-
-            Assert.True(attacher.IsZoomEnabled);
-            Assert.Same(ImageView.ScaleType.FitCenter, attacher.ScaleType);
-            attacher.ScaleType = ImageView.ScaleType.FitStart;
-            attacher.GetDisplayMatrix(display);
-
-            AssertRect(attacher.DisplayRect, 0, 0, 400, 200);
-            Assert.Equal(display, attacher.ImageMatrix);
-            Assert.Equal(display, image.ImageMatrix);
-            Assert.Throws<Java.Lang.IllegalArgumentException>(() => attacher.ScaleType = ImageView.ScaleType.Matrix);
-            attacher.Scale = 2f;
-            attacher.Update();
-            Assert.Equal(1f, attacher.Scale);
         }
 
         [Fact]

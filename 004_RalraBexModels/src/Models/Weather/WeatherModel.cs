@@ -5,7 +5,6 @@ namespace RalraBex.Models.Models.Weather
     /// </summary>
     public class WeatherModel
     {
-        public string City { get; set; }
         public string Date { get; set; }
         public string Description { get; set; }
         public int MaxTemperature { get; set; }
