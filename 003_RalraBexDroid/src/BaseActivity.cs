@@ -468,11 +468,10 @@ namespace RalraBex.Droid
                             string url = RalraBexApplication.appMenu.FirstOrDefault(x => x.Title.ToUpper() == selectedMenuName.ToUpper())?.Url;
 
                             // Sections whose URL contains "http" open in the external browser and
-                            // skip NewsActivity; the URL is lowercased first, which also
-                            // lowercases any path or query.
+                            // skip NewsActivity.
                             if(!string.IsNullOrEmpty(url) && url.Contains("http"))
                             {
-                                var testIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url.ToLower()));
+                                var testIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
                                 testIntent.AddFlags(ActivityFlags.NewTask);
                                 this.StartActivity(testIntent);
                                 return;
@@ -691,7 +690,7 @@ namespace RalraBex.Droid
             {
                 // The up arrow goes back and also finishes this activity with the push-down
                 // animation. Every other item is reported as handled.
-                case Resource.Id.home:
+                case Android.Resource.Id.Home:
                     OnBackPressed();
                     this.Finish();
                     this.OverridePendingTransition(Resource.Animation.push_up_in, Resource.Animation.push_down_out);

@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
 using Tsongkha.SpinnerDatePicker;
 using RalraBex.Common;
 using RalraBex.Common.Helpers;
@@ -120,14 +121,14 @@ namespace RalraBex.Droid
                 StartActivityForResult(Intent.CreateChooser(Intent, "Select Picture"), 1001);
             };
 
-            btnLogin.Click += (e, x) =>
+            btnLogin.Click += async (e, x) =>
             {
                 if (!ValidateInputsFileds())
                     return;
 
-                // userRequest is the same object as currentUser, so the edits below change
-                // currentUser even when the update call fails.
-                UserModel userRequest = currentUser;
+                // userRequest is a copy of currentUser, which takes the edits only when the update
+                // call succeeds.
+                UserModel userRequest = JsonConvert.DeserializeObject<UserModel>(JsonConvert.SerializeObject(currentUser));
 
                 userRequest.FirstName = txtUserName.Text;
                 userRequest.LastName = txtUserLastName.Text;
@@ -136,8 +137,8 @@ namespace RalraBex.Droid
                 userRequest.BirthDate = DateTime.ParseExact(txtUserBirthdate.Text, "MM/dd/yyyy", CultureInfo.InvariantCulture);
                 userRequest.Gender = selectedSex;
 
-                // The update runs synchronously on the UI thread inside the click handler.
-                var userUpdated = new UserService().UpdateProfileUser(currentUser.AccessToken, userRequest);
+                // The update runs on a pool thread while the UI thread stays free.
+                var userUpdated = await Task.Run(() => new UserService().UpdateProfileUser(currentUser.AccessToken, userRequest));
 
                 if (userUpdated)
                 {
@@ -289,8 +290,8 @@ namespace RalraBex.Droid
 
             var tooltip = tooltipsViews.FirstOrDefault(v => v.Id == typeFieldValidate);
 
-            // An empty field shows a new tooltip each time even if one is already tracked for it,
-            // since the lookup result is not checked in this branch.
+            // An empty field shows its tooltip, which replaces any one tracked for it, so the
+            // lookup by Id finds the one on screen.
             if (string.IsNullOrEmpty(field.Text))
             {
                 var tooltipView = toolTipsManager.Show(
@@ -303,6 +304,7 @@ namespace RalraBex.Droid
 
                 tooltipView.Id = typeFieldValidate;
 
+                tooltipsViews.Remove(tooltip);
                 tooltipsViews.Add(tooltipView);
             }
             else

@@ -8,6 +8,7 @@ using Google.Android.Material.TextField;
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using RalraBex.Common;
 using RalraBex.Common.Helpers;
 using RalraBex.Droid.Helpers;
@@ -38,9 +39,9 @@ namespace RalraBex.Droid
             btn_submit.Click += (sender,e) =>
             {
                 ShowLoading();
-                // The 500 ms delay lets the loading indicator appear before the synchronous
-                // validation and network call block the UI thread.
-                new Handler().PostDelayed(() =>
+                // The 500 ms delay lets the loading indicator appear before the validation and the
+                // network call, which runs on a pool thread while the UI thread stays free.
+                new Handler().PostDelayed(async () =>
                 {
                     // Each failure path must call HideLoading, or the indicator stays up.
                     if (!ValidateInputsFileds())
@@ -52,7 +53,7 @@ namespace RalraBex.Droid
                     var forgotRequest = new ForgotPasswordModel();
                     forgotRequest.Email = txt_forgot_password_email.Text;
 
-                    var result = new UserService().ForgotPassword(forgotRequest);
+                    var result = await Task.Run(() => new UserService().ForgotPassword(forgotRequest));
 
                     // A false result shows no message; only the loading indicator is hidden.
                     if (result)
@@ -127,9 +128,11 @@ namespace RalraBex.Droid
                 tooltipView.Id = typeFieldValidate;
             }
 
-            // No new tooltip means the field passed, so any tooltip tracked for it is removed.
+            // A shown tooltip replaces any one tracked for the field; no new tooltip means the
+            // field passed, so any tooltip tracked for it is removed.
             if (tooltipView != null)
             {
+                tooltipsViews.Remove(tooltip);
                 tooltipsViews.Add(tooltipView);
             }
             else

@@ -5,6 +5,7 @@ using Android.Views;
 using Android.Widget;
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 using RalraBex.Common;
 using RalraBex.Services.Api;
 using RalraBex.Droid.Helpers;
@@ -35,18 +36,18 @@ namespace RalraBex.Droid
             ll = FindViewById<LinearLayout>(Resource.Id.ll);
 
             ShowLoading(false);
-            // The delay lets the loading indicator draw before the UI thread blocks in WaitOne
-            // below until the header request finishes.
-            new Handler().PostDelayed(() =>
+            // The delay lets the loading indicator draw before the header request starts; the UI
+            // thread stays free while it is awaited below.
+            new Handler().PostDelayed(async () =>
             {
-                var metadataResetEventPost = new ManualResetEvent(false);
+                using var metadataResetEventPost = new ManualResetEvent(false);
                 ThreadPool.QueueUserWorkItem(arg =>
                 {
                     header = new MenuService().GetHeader();
                     metadataResetEventPost.Set();
 
                 });
-                metadataResetEventPost.WaitOne();
+                await Task.Run(() => metadataResetEventPost.WaitOne());
 
                 if (header == null)
                 {

@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using RalraBex.Common;
 using RalraBex.Common.Helpers;
 using RalraBex.Droid.Helpers;
@@ -61,7 +62,7 @@ namespace RalraBex.Droid
 
             drawerLayout.SetDrawerLockMode(DrawerLayout.LockModeLockedClosed);
 
-            btn_login.Click += (e, x) =>
+            btn_login.Click += async (e, x) =>
             {
                 if (!ValidateInputsFileds())
                     return;
@@ -71,9 +72,8 @@ namespace RalraBex.Droid
                     ShowLoading();
                 });
 
-                // The login runs on a pool thread but the UI thread blocks in WaitOne until it
-                // ends, so the call is effectively synchronous.
-                var metadataResetEventPost = new ManualResetEvent(false);
+                // The login runs on a pool thread; the UI thread stays free while it is awaited.
+                using var metadataResetEventPost = new ManualResetEvent(false);
                 ThreadPool.QueueUserWorkItem(arg =>
                 {
                     // The fields are read through the layouts' EditText, which here are the same
@@ -87,7 +87,7 @@ namespace RalraBex.Droid
                     metadataResetEventPost.Set();
 
                 });
-                metadataResetEventPost.WaitOne();
+                await Task.Run(() => metadataResetEventPost.WaitOne());
 
                 HideLoading();
 
@@ -204,6 +204,7 @@ namespace RalraBex.Droid
 
                 tooltipView.Id = typeFieldValidate;
 
+                tooltipsViews.Remove(tooltip);
                 tooltipsViews.Add(tooltipView);
             }
             else

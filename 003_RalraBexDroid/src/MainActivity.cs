@@ -5,6 +5,7 @@ using AndroidX.RecyclerView.Widget;
 using AndroidX.SwipeRefreshLayout.Widget;
 using OneSignalSDK.DotNet;
 using System.Threading;
+using System.Threading.Tasks;
 using RalraBex.Common;
 using RalraBex.Common.Helpers;
 using RalraBex.Droid.Adapters;
@@ -42,8 +43,8 @@ namespace RalraBex.Droid
 
             swipeLayout.Refresh += (sender, e) =>
             {
-                // The delay defers the reload, which blocks the UI thread until the news is
-                // fetched.
+                // The delay defers the reload, which fetches the news while the UI thread stays
+                // free.
                 new Handler().PostDelayed(() =>
                 {
                     LoadNews();
@@ -53,11 +54,11 @@ namespace RalraBex.Droid
 
             OneSignal.Default.PromptForPushNotificationsWithUserResponse();
         }
-        private void LoadNews()
+        private async void LoadNews()
         {
-            // The UI thread waits in WaitOne until the application object has fetched the news,
-            // then builds a fresh adapter from its news list.
-            var metadataResetEvent = new ManualResetEvent(false);
+            // The UI thread stays free while the application object fetches the news, then builds
+            // a fresh adapter from its news list.
+            using var metadataResetEvent = new ManualResetEvent(false);
             ThreadPool.QueueUserWorkItem(arg => {
 
                 ((RalraBexApplication)Application).SetNews();
@@ -65,7 +66,7 @@ namespace RalraBex.Droid
                 metadataResetEvent.Set();
 
             });
-            metadataResetEvent.WaitOne();
+            await Task.Run(() => metadataResetEvent.WaitOne());
 
             newsAdapter = new NewsAdapter(((RalraBexApplication)Application).news, this, this, new NewsAdapterProperties { WithLoadMore = false });
             newsRecyclerView.SetAdapter(newsAdapter);

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content.PM;
 using Android.Graphics;
@@ -28,7 +29,7 @@ namespace RalraBex.Droid
     [Activity(Theme = "@style/AppTheme", ScreenOrientation = ScreenOrientation.Portrait)]
     public class NewsDetailActivity : BaseActivity
     {
-        protected override void OnCreate(Bundle savedInstanceState)
+        protected override async void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
 
@@ -37,7 +38,7 @@ namespace RalraBex.Droid
             var newsId = Intent.GetIntExtra(Extras.NewsId.ToString(), 0);
             NewsModel news = null;
             GalleryModel gallery = null;
-            var resetEvent = new ManualResetEvent(false);
+            using var resetEvent = new ManualResetEvent(false);
             ThreadPool.QueueUserWorkItem(arg =>
             {
                 news = new NewsService().GetAllSolr(new ParamService { Url = AppSettings.ApiUrl + string.Format(AppSettings.GetNewsDetail, newsId) })?.response.docs?.FirstOrDefault();
@@ -46,7 +47,7 @@ namespace RalraBex.Droid
                     gallery = new GalleryService().GetAllSolr(new ParamService { Url = string.Format(AppSettings.GetGalleries, galleryId) })?.response.docs?.FirstOrDefault();
                 resetEvent.Set();
             });
-            resetEvent.WaitOne();
+            await Task.Run(() => resetEvent.WaitOne());
 
             var category = news?.Nodes_slug?.FirstOrDefault()?.GetParsedLastCategoryName() ?? Intent.GetStringExtra(Extras.NewsCategoryName.ToString()) ?? string.Empty;
             SetupActionbar(true, category.FirstCharToUpper());

@@ -17,6 +17,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Util;
 using AndroidX.AppCompat.App;
@@ -122,10 +123,8 @@ namespace RalraBex.Droid
                     {
                         if (chk.Checked == true)
                         {
-                            // Any with Contains is a substring test, not an equality test. A title
-                            // that is part of an already chosen title, such as "Sport" inside
-                            // "Sports", is not added.
-                            if (!selectedCategories.Any(x => x.Contains(chk.GetTag(Resource.Id.chk_category)?.ToString())))
+                            // A title is added unless it is already chosen.
+                            if (!selectedCategories.Any(x => x == chk.GetTag(Resource.Id.chk_category)?.ToString()))
                             {
                                 selectedCategories.Add(chk.GetTag(Resource.Id.chk_category)?.ToString());
                             }
@@ -174,7 +173,7 @@ namespace RalraBex.Droid
             btn_save.SetTextColor(Color.White);
             btn_save.SetText("GUARDAR", TextView.BufferType.Normal);
             btn_save.SetTextSize(ComplexUnitType.Sp, 18);
-            btn_save.Click += delegate
+            btn_save.Click += async delegate
             {
                 bool saveResult = false;
                 segments = new SegmentModel()
@@ -184,15 +183,15 @@ namespace RalraBex.Droid
                     Topics = selectedCategories
                 };
 
-                // The save call runs on a pool thread, but WaitOne blocks the UI thread until it
-                // returns. The screen freezes for as long as the request takes.
-                ManualResetEvent resetEvent = new ManualResetEvent(false);
+                // The save call runs on a pool thread; the UI thread stays free while it is
+                // awaited.
+                using ManualResetEvent resetEvent = new ManualResetEvent(false);
                 ThreadPool.QueueUserWorkItem(arg =>
                 {
                     saveResult = new SendService().SetSegments(segments);
                     resetEvent.Set();
                 });
-                resetEvent.WaitOne();
+                await Task.Run(() => resetEvent.WaitOne());
 
                 // The preference is written only after the server accepts it. On failure, the
                 // stored topics keep their old value.

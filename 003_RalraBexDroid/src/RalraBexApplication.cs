@@ -72,11 +72,18 @@ namespace RalraBex.Droid
         }
 
         /// <summary>
-        /// Adds a page of a section's news; id 0 is the home.
+        /// Adds a page of a section's news; id 0 is the home. A page the portal can't give adds
+        /// nothing.
         /// </summary>
         public void SetNewsByCategory(int id, int from, int take, string name)
         {
-            news.AddRange(new NewsService().GetByCategory(id == 0 ? AppSettings.HomeId : id, from, take, name) ?? new List<NewsModel>());
+            try
+            {
+                news.AddRange(new NewsService().GetByCategory(id == 0 ? AppSettings.HomeId : id, from, take, name) ?? new List<NewsModel>());
+            }
+            catch (Exception)
+            {
+            }
         }
     }
 }

@@ -2,6 +2,7 @@ using System.Text.RegularExpressions;
 using RalraBex.Common;
 using RalraBex.Common.Helpers;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using RalraBex.Droid.Helpers;
 using RalraBex.Models.Models.User;
@@ -52,8 +53,8 @@ namespace RalraBex.Droid
             TextView txt_pass = FindViewById<TextView>(Resource.Id.txt_pass);
             TextView lbl_correo = FindViewById<TextView>(Resource.Id.lbl_correo);
 
-            txtUserPassword.InputType = InputTypes.TextVariationPassword;
-            txtUserConfirmPassword.InputType = InputTypes.TextVariationPassword;
+            txtUserPassword.InputType = InputTypes.ClassText | InputTypes.TextVariationPassword;
+            txtUserConfirmPassword.InputType = InputTypes.ClassText | InputTypes.TextVariationPassword;
             txt_pass.SetTypeface(RobotoBold, TypefaceStyle.Bold);
             lbl_correo.SetTypeface(RobotoBold, TypefaceStyle.Bold);
 
@@ -72,7 +73,7 @@ namespace RalraBex.Droid
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailInvalid, txtUserEmail);
             };
 
-            btnRegister.Click += delegate (object e, EventArgs x)
+            btnRegister.Click += async delegate (object e, EventArgs x)
             {
                 // Nothing is sent unless every rule in ValidateInputsFileds passes.
                 if (!ValidateInputsFileds())
@@ -88,16 +89,16 @@ namespace RalraBex.Droid
                 };
 
                 RegisterResult registerResult = new RegisterResult();
-                // The registration request runs on a pool thread, and WaitOne blocks the UI thread
-                // until the result arrives.
-                ManualResetEvent resetEvent = new ManualResetEvent(false);
+                // The registration request runs on a pool thread, and the UI thread stays free
+                // while the result is awaited.
+                using ManualResetEvent resetEvent = new ManualResetEvent(false);
 
                 ThreadPool.QueueUserWorkItem(arg =>
                 {
                     registerResult = new UserService().RegisterUser(userRegister);
                     resetEvent.Set();
                 });
-                resetEvent.WaitOne();
+                await Task.Run(() => resetEvent.WaitOne());
 
                 ModalHelper mm;
                 // When the server reports an error, its own message is shown. On success, a fixed

@@ -8,6 +8,7 @@ using System;
 using RalraBex.Droid.Adapters;
 using System.Collections.Generic;
 using System.Threading;
+using System.Threading.Tasks;
 using RalraBex.Models.Models.News;
 using Fragment = AndroidX.Fragment.App.Fragment;
 
@@ -57,19 +58,19 @@ namespace RalraBex.Droid
 
                 ShowLoading(false);
                 // The work is delayed 500 ms, giving the loading indicator time to appear before
-                // the blocking request starts on the UI thread.
-                new Handler().PostDelayed(() =>
+                // the request starts; the UI thread stays free while it is awaited.
+                new Handler().PostDelayed(async () =>
                 {
                     glm = new AndroidX.RecyclerView.Widget.LinearLayoutManager(this);
                     newsRecyclerView.SetLayoutManager(glm);
 
-                    ManualResetEvent resetEvent = new ManualResetEvent(false);
+                    using ManualResetEvent resetEvent = new ManualResetEvent(false);
                     ThreadPool.QueueUserWorkItem(arg =>
                     {
                         news = new NewsService().SearchNews(textToSearch);
                         resetEvent.Set();
                     });
-                    resetEvent.WaitOne();
+                    await Task.Run(() => resetEvent.WaitOne());
 
                     newsAdapter = new NewsAdapter(news, this, this, new NewsAdapterProperties() { WithLoadMore = false });
                     newsAdapter.NotifyDataSetChanged();

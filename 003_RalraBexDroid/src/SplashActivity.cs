@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -17,21 +18,21 @@ namespace RalraBex.Droid
     [Activity(Theme = "@style/AppTheme", MainLauncher = true, ScreenOrientation = ScreenOrientation.Portrait)]
     public class SplashActivity : BaseActivity
     {
-        protected override void OnCreate(Bundle savedInstanceState)
+        protected override async void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             HideActionBar();
 
             string requiredVersion = null;
             bool loaded = false;
-            var resetEvent = new ManualResetEvent(false);
+            using var resetEvent = new ManualResetEvent(false);
             ThreadPool.QueueUserWorkItem(arg =>
             {
                 requiredVersion = new AppService().GetAppVersionRequired();
                 loaded = ((RalraBexApplication)Application).LoadMenuAndTheme();
                 resetEvent.Set();
             });
-            resetEvent.WaitOne();
+            await Task.Run(() => resetEvent.WaitOne());
 
             // A version required above the installed one stops the app here until it is updated.
             var installedVersion = PackageManager.GetPackageInfo(PackageName, 0).VersionName;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
@@ -23,7 +24,7 @@ namespace RalraBex.Droid
         private LinearLayout citiesLayout, daysLayout;
         private TextView txtCity;
 
-        protected override void OnCreate(Bundle savedInstanceState)
+        protected override async void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
 
@@ -36,13 +37,13 @@ namespace RalraBex.Droid
             txtCity = FindViewById<TextView>(Resource.Id.weatherCity);
 
             List<string> cities = null;
-            var resetEvent = new ManualResetEvent(false);
+            using var resetEvent = new ManualResetEvent(false);
             ThreadPool.QueueUserWorkItem(arg =>
             {
                 cities = new WeatherService().GetCities();
                 resetEvent.Set();
             });
-            resetEvent.WaitOne();
+            await Task.Run(() => resetEvent.WaitOne());
 
             foreach (var city in cities ?? new List<string>())
             {
@@ -59,19 +60,19 @@ namespace RalraBex.Droid
             ShowWeather(string.IsNullOrEmpty(defaultCity) ? cities?.FirstOrDefault() : defaultCity);
         }
 
-        private void ShowWeather(string city)
+        private async void ShowWeather(string city)
         {
             if (city == null)
                 return;
 
             List<WeatherModel> days = null;
-            var resetEvent = new ManualResetEvent(false);
+            using var resetEvent = new ManualResetEvent(false);
             ThreadPool.QueueUserWorkItem(arg =>
             {
                 days = new WeatherService().GetByCity(city);
                 resetEvent.Set();
             });
-            resetEvent.WaitOne();
+            await Task.Run(() => resetEvent.WaitOne());
 
             txtCity.Text = city;
             daysLayout.RemoveAllViews();

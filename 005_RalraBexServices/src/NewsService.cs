@@ -62,9 +62,9 @@ namespace RalraBex.Services
                 if (node.IsDiagrammable == true)
                 {
                     var assetsIdsResult = assetsService.GetAllSolr(new ParamService { Url = AppSettings.ApiUrl + string.Format(AppSettings.GetAssetsIdByCategory, id) });
-                    // The helper counts from 1 and takes to - 1 ids, so the 0-based from/take of
-                    // the listing path become from + 1 and take + 1: ids from..from+take-1.
-                    var ids = SolrHelper.BuildIdsForSolrQuery(assetsIdsResult.response.docs.FirstOrDefault().AssetIds, from + 1, take + 1);
+                    // The helper takes a 1-based inclusive range, so the 0-based from/take of the
+                    // listing path become from + 1 and from + take.
+                    var ids = SolrHelper.BuildIdsForSolrQuery(assetsIdsResult.response.docs.FirstOrDefault().AssetIds, from + 1, from + take);
                     // When no ids fall inside the page, no request is made and the empty list is
                     // returned.
                     if (!string.IsNullOrEmpty(ids))
@@ -91,8 +91,9 @@ namespace RalraBex.Services
             // are sorted newest first.
             parameters.Url = string.Format(AppSettings.GetSearch, $"Title_en:\"{Uri.EscapeDataString(searchText)}\"^10 OR Description_en:(\"{Uri.EscapeDataString(searchText)}\")^1" + "&sort=PublicationDate desc");
 
+            // A search the portal can't answer finds nothing.
             var result = GetAllSolr(parameters);
-            return result.response.docs?.ToList();
+            return result?.response.docs?.ToList() ?? new List<NewsModel>();
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace RalraBex.Services
                 using (var stream = webRequest.GetRequestStream())
                     stream.Write(dataRequest, 0, dataRequest.Length);
 
-                var response = webRequest.GetResponse();
+                using var response = webRequest.GetResponse();
                 var resultJson = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
 
                 if (!string.IsNullOrEmpty(resultJson))
@@ -188,7 +188,7 @@ namespace RalraBex.Services
                 using (var stream = webRequest.GetRequestStream())
                     stream.Write(dataRequest, 0, dataRequest.Length);
 
-                var response = webRequest.GetResponse();
+                using var response = webRequest.GetResponse();
                 var resultJson = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
 
                 if (!string.IsNullOrEmpty(resultJson))

@@ -36,8 +36,8 @@ namespace RalraBex.Common.Helpers
         public static string GetEnumDescription(this Enum value)
         {
             // Reads the DescriptionAttribute on the enum member. GetField returns null for a value
-            // that is not a named member, such as a combined flags value.
-            DescriptionAttribute[] attributes = (DescriptionAttribute[])value.GetType().GetField(value.ToString()).GetCustomAttributes(typeof(DescriptionAttribute), false);
+            // that is not a named member, such as a combined flags value, which gets its name.
+            DescriptionAttribute[] attributes = (DescriptionAttribute[])value.GetType().GetField(value.ToString())?.GetCustomAttributes(typeof(DescriptionAttribute), false);
 
             // Members without a description fall back to their own name.
             if (attributes != null && attributes.Length > 0)

@@ -23,13 +23,13 @@ namespace RalraBex.Common.Helpers
                 int count = 0;
                 var splits = ids.Split(',');
 
-                // A "to" of 0 means no limit. When "from" is nonzero it is treated as 1-based and
-                // Take(to - 1) is used, so "from=2, to=3" on "a,b,c,d" keeps "b,c".
+                // A "to" of 0 means no limit. When "from" is nonzero both are 1-based and
+                // inclusive, so "from=2, to=3" on "a,b,c,d" keeps "b,c".
                 if (to != 0)
                 {
                     if (from != 0)
                     {
-                        splits = splits.Skip(from - 1).Take(to - 1).ToArray();
+                        splits = splits.Skip(from - 1).Take(to - from + 1).ToArray();
                     }
                     else
                     {

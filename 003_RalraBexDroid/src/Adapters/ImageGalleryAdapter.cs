@@ -30,8 +30,7 @@ namespace RalraBex.Droid.Adapters
 
         public override AndroidX.Fragment.App.Fragment GetItem(int position)
         {
-            // Each call makes a new fragment and also resets the static context shared by all
-            // gallery fragments.
+            // Each call makes a new fragment with this adapter's context.
             return ImageGalleryFragment.NewInstance(galleryModel, position, context);
         }
     }

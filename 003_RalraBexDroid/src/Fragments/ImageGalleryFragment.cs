@@ -14,18 +14,17 @@ namespace RalraBex.Droid.Fragments
     public class ImageGalleryFragment : Fragment
     {
         /// <summary>
-        /// Static, so each NewInstance call replaces it and every gallery page shares the context
-        /// passed last.
+        /// The context this page was made for by NewInstance.
         /// </summary>
-        public static Context context;
+        public Context context;
 
         public GalleryModel galleryModel = new GalleryModel();
 
         public int position;
 
         /// <summary>
-        /// This empty constructor lets the system recreate the fragment, though the model and
-        /// position set by NewInstance are then not restored.
+        /// This empty constructor lets the system recreate the fragment, though the model,
+        /// position and context set by NewInstance are then not restored.
         /// </summary>
         public ImageGalleryFragment()
         {
@@ -36,7 +35,7 @@ namespace RalraBex.Droid.Fragments
             ImageGalleryFragment imageGalleryFragment = new ImageGalleryFragment();
             imageGalleryFragment.galleryModel = galleryModel;
             imageGalleryFragment.position = index;
-            context = c;
+            imageGalleryFragment.context = c;
             return imageGalleryFragment;
         }
 

@@ -39,9 +39,7 @@ namespace RalraBex.Droid.Helpers
 
         public static float ConvertPixel2Dp(Context context, int pix)
         {
-            // With the Px unit ApplyDimension returns the input unchanged, so this does not divide
-            // by density.
-            return TypedValue.ApplyDimension(ComplexUnitType.Px, pix, context.Resources.DisplayMetrics);
+            return pix / context.Resources.DisplayMetrics.Density;
         }
 
         /// <summary>

@@ -14,8 +14,9 @@ namespace RalraBex.Services.Api
             var param = new ParamService();
             var service = new Services();
             var parameters = new ParamService { Url = AppSettings.GetTheme };
-            // Structure holds nested JSON, so it is deserialized a second time.
-            var result = JsonConvert.DeserializeObject<ThemesConfig>(service.Get<ThemeModel>(parameters).Data.Structure);
+            // Structure holds nested JSON, so it is deserialized a second time; a failed request
+            // gives null.
+            var result = JsonConvert.DeserializeObject<ThemesConfig>(service.Get<ThemeModel>(parameters)?.Data?.Structure ?? string.Empty);
 
             return result?.SectionsColors;
         }

@@ -88,7 +88,7 @@ namespace RalraBex.Services.Api
                 result.Error = false;
                 return result;
             }
-            else if (response.ModelState.Model.Contains("USEX_001"))
+            else if (response.ModelState?.Model?.Contains("USEX_001") == true)
             {
                 result.Message = "Usuario existente, por favor, ingrese otro email";
             }

@@ -1,5 +1,6 @@
-// Stand-in of Android.App: the main thread with its message queue, the activity stack and
-// lifecycle, the application object and alert dialogs. The phone drives it and reads its log.
+// Stand-in of Android.App: the main thread with its message queue (an await in a handler goes
+// on there), the activity stack and lifecycle, the application object and alert dialogs. The
+// phone drives it and reads its log.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +18,7 @@ namespace Android.App
         private static readonly List<(long Due, long Order, Action Action)> queue = new List<(long, long, Action)>();
         private static readonly List<string> log = new List<string>();
         private static long clock, order;
-        private static int mainThread;
+        private static int mainThread, awaiting;
 
         public static List<Activity> Activities { get; } = new List<Activity>();
         public static List<Dialog> Dialogs { get; } = new List<Dialog>();
@@ -30,6 +31,8 @@ namespace Android.App
         public static void Launch(Assembly app, string dataDir)
         {
             mainThread = Thread.CurrentThread.ManagedThreadId;
+            awaiting = 0;
+            SynchronizationContext.SetSynchronizationContext(new MainLoopContext());
             DataDir = dataDir;
             Activities.Clear();
             Dialogs.Clear();
@@ -47,7 +50,10 @@ namespace Android.App
         public static void Post(Action action, long delayMillis)
         {
             lock (queue)
+            {
                 queue.Add((clock + delayMillis, order++, action));
+                Monitor.PulseAll(queue);
+            }
         }
 
         public static void RunOnMain(Action action)
@@ -59,7 +65,8 @@ namespace Android.App
         }
 
         /// <summary>
-        /// Runs the posted work in the order it falls due, until none is left.
+        /// Runs the posted work in the order it falls due, until none is left and no async handler
+        /// still awaits its work.
         /// </summary>
         public static void RunPending()
         {
@@ -68,6 +75,8 @@ namespace Android.App
                 (long Due, long Order, Action Action) next;
                 lock (queue)
                 {
+                    while (queue.Count == 0 && awaiting > 0)
+                        Monitor.Wait(queue);
                     if (queue.Count == 0)
                         return;
                     next = queue.OrderBy(q => q.Due).ThenBy(q => q.Order).First();
@@ -75,6 +84,24 @@ namespace Android.App
                     clock = Math.Max(clock, next.Due);
                 }
                 next.Action();
+            }
+        }
+
+        /// <summary>
+        /// The main thread's context: an async handler counts as running until it ends, and what
+        /// follows its await is posted to the main loop.
+        /// </summary>
+        private sealed class MainLoopContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) => ActivityThread.Post(() => d(state), 0);
+
+            public override void OperationStarted() => Interlocked.Increment(ref awaiting);
+
+            public override void OperationCompleted()
+            {
+                Interlocked.Decrement(ref awaiting);
+                lock (queue)
+                    Monitor.PulseAll(queue);
             }
         }
 

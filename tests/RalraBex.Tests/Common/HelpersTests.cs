@@ -1,4 +1,5 @@
 using RalraBex.Common.Helpers;
+using RalraBex.Models.Enums;
 using Xunit;
 
 namespace RalraBex.Tests.Common
@@ -9,10 +10,17 @@ namespace RalraBex.Tests.Common
         [InlineData("5,7,9", 0, 0, "5^3 7^2 9^1 ")]
         [InlineData("a,b,c,d", 0, 2, "a^2 b^1 ")]
         [InlineData("a,b,c,d", 2, 3, "b^2 c^1 ")]
+        [InlineData("1,2,3,4,5,6,7,8,9,10", 3, 4, "3^2 4^1 ")]
         [InlineData("5", 2, 3, "5")]
         public void BuildIdsForSolrQuery_BoostsTheIdsOfThePageInOrder(string ids, int from, int to, string expected)
         {
             Assert.Equal(expected, ids.BuildIdsForSolrQuery(from, to));
+        }
+
+        [Fact]
+        public void GetEnumDescription_OfAValueNoMemberHas_IsTheValue()
+        {
+            Assert.Equal("99", ((ValidateFieldEnum)99).GetEnumDescription());
         }
 
         [Theory]

@@ -58,6 +58,7 @@ namespace RalraBex.Tests.Droid
             var phone = new TestPhone();
 
             Assert.Equal(2, TestPhone.Count(phone.Run("tap btn_login"), "\"Campo requerido\""));
+            phone.Run("tap btn_login", "type username a", "type username ");
             Assert.Equal(1, TestPhone.Count(phone.Run("type username lector@correo.example"), "\"Campo requerido\""));
             Assert.Contains("dialog: \"Usuario no encontrado\"", phone.Run("type password mala", "tap btn_login"));
             Assert.StartsWith("== MainActivity ==", phone.Run("dialog positive", "type password Clave1!", "tap btn_login"));
@@ -101,7 +102,9 @@ namespace RalraBex.Tests.Droid
             phone.Run("tap forgot_password");
 
             Assert.Contains("\"Email inválido\"", phone.Run("type txt_forgot_password_email malo"));
-            Assert.Contains("dialog: \"Contraseña\"", phone.Run("type txt_forgot_password_email lector@correo.example", "tap btn_forgot_password_submit"));
+            phone.Run("type txt_forgot_password_email malo2", "type txt_forgot_password_email lector@correo.example", "type txt_forgot_password_email malo");
+            Assert.DoesNotContain("Email inválido", phone.Run("type txt_forgot_password_email lector@correo.example"));
+            Assert.Contains("dialog: \"Contraseña\"", phone.Run("tap btn_forgot_password_submit"));
             Assert.Contains("lector@correo.example", TestPortal.Store.PasswordResets);
         }
 
@@ -130,6 +133,16 @@ namespace RalraBex.Tests.Droid
             {
                 layout["AssetIds"] = ids;
             }
+
+            Environment.SetEnvironmentVariable("RALRABEX_API_URL", "http://127.0.0.1:1/");
+            try
+            {
+                Assert.Contains("[mainRecyclerView] RecyclerView (0 rows)", phone.Run("refresh mainRecyclerView"));
+            }
+            finally
+            {
+                TestPortal.Start();
+            }
         }
 
         [Fact]
@@ -140,6 +153,16 @@ namespace RalraBex.Tests.Droid
 
             Assert.Contains("[searchRecycler] RecyclerView (0 rows)", phone.Run("submit search_news s"));
             Assert.Contains("(4 rows)", phone.Run("submit search_news selección"));
+
+            Environment.SetEnvironmentVariable("RALRABEX_API_URL", "http://127.0.0.1:1/");
+            try
+            {
+                Assert.Contains("[searchRecycler] RecyclerView (0 rows)", phone.Run("submit search_news gol"));
+            }
+            finally
+            {
+                TestPortal.Start();
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using RalraBex.Common;
 using RalraBex.Models.Enums;
 using RalraBex.Models.Models.News;
@@ -25,6 +26,14 @@ namespace RalraBex.Tests.Models
             var news = new NewsModel { MediaSizesPaths = path == null ? null : Sizes("noticias/101") };
 
             Assert.Equal(path == null ? "" : string.Format(AppSettings.ImageUrl, path), news.GetImage(type));
+        }
+
+        [Fact]
+        public void GetImage_OfASizeTheNewsLacks_IsEmpty()
+        {
+            var news = JsonConvert.DeserializeObject<NewsModel>("{\"MediaSizesPaths\":{\"Size1Path\":\"noticias/101-s1.jpg\"}}");
+
+            Assert.Equal("", news.GetImage(ImageType.DetailImage));
         }
 
         [Fact]

@@ -24,6 +24,20 @@ namespace RalraBex.Tests.Services
         }
 
         [Fact]
+        public void ThemeService_WhenThePortalCantBeReached_GivesNoColours()
+        {
+            Environment.SetEnvironmentVariable("RALRABEX_API_URL", "http://127.0.0.1:1/");
+            try
+            {
+                Assert.Null(new ThemeService().GetAll());
+            }
+            finally
+            {
+                TestPortal.Start();
+            }
+        }
+
+        [Fact]
         public void PrintedEditionService_GivesTheEditionsOfThePrintNodeAndTheirNews()
         {
             var node = new NodeService().GetAllSolr(Url(AppSettings.GetPrintEditionNodes)).response.docs.Single();

@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Builder;
+using NewsPortalApi;
 using RalraBex.Models.Models.User;
 using RalraBex.Services.Api;
 using Xunit;
@@ -32,6 +34,26 @@ namespace RalraBex.Tests.Services
 
             Assert.Equal((true, "Surgió un error. Por favor, intente nuevamente"), (result.Error, result.Message));
             Assert.Null(service.Login(new LoginModel { Email = "otro@correo.example", Password = "Nuevo1!" }));
+        }
+
+        [Fact]
+        public void RegisterUser_AServerErrorWithoutModelState_GivesTheGeneralMessage()
+        {
+            var server = WebApplication.Create(new[] { "--urls", "http://127.0.0.1:0" });
+            server.MapPost("/api/Account/Register", () => Portal.Json(new { Message = "An error has occurred." }, 500));
+            server.StartAsync().GetAwaiter().GetResult();
+            Environment.SetEnvironmentVariable("RALRABEX_API_URL", server.Urls.First());
+            try
+            {
+                var result = service.RegisterUser(new UserRegisterModel { Email = "otro@correo.example", Password = "Nuevo1!", ConfirmPassword = "Nuevo1!" });
+
+                Assert.Equal((true, "Surgió un error. Por favor, intente nuevamente"), (result.Error, result.Message));
+            }
+            finally
+            {
+                TestPortal.Start();
+                server.StopAsync().GetAwaiter().GetResult();
+            }
         }
 
         [Theory]

@@ -108,16 +108,14 @@ namespace RalraBex.Models.Models.News
             get
             {
                 // Strips "/{0}" to get the base, so a path that already contains the base is
-                // returned unchanged and is not prefixed twice.
-                if (!_Size1Path.Contains(AppSettings.ImageUrl.Replace("/{0}", "")))
+                // returned unchanged and is not prefixed twice. A size with no path gives "".
+                if (_Size1Path?.Contains(AppSettings.ImageUrl.Replace("/{0}", "")) == false)
                 {
-                    // A null stored path makes Contains throw before this line, so the size must
-                    // be set before reading.
                     return String.Format(AppSettings.ImageUrl, _Size1Path);
                 }
                 else
                 {
-                    return _Size1Path;
+                    return _Size1Path ?? string.Empty;
                 }
             }
             set
@@ -129,13 +127,13 @@ namespace RalraBex.Models.Models.News
         {
             get
             {
-                if (!_Size2Path.Contains(AppSettings.ImageUrl.Replace("/{0}","")))
+                if (_Size2Path?.Contains(AppSettings.ImageUrl.Replace("/{0}","")) == false)
                 {
                     return String.Format(AppSettings.ImageUrl, _Size2Path);
                 }
                 else
                 {
-                    return _Size2Path;
+                    return _Size2Path ?? string.Empty;
                 }
             }
             set
@@ -147,13 +145,13 @@ namespace RalraBex.Models.Models.News
         {
             get
             {
-                if (!_Size3Path.Contains(AppSettings.ImageUrl.Replace("/{0}", "")))
+                if (_Size3Path?.Contains(AppSettings.ImageUrl.Replace("/{0}", "")) == false)
                 {
                     return String.Format(AppSettings.ImageUrl, _Size3Path);
                 }
                 else
                 {
-                    return _Size3Path;
+                    return _Size3Path ?? string.Empty;
                 }
             }
             set
@@ -165,13 +163,13 @@ namespace RalraBex.Models.Models.News
         {
             get
             {
-                if (!_Size4Path.Contains(AppSettings.ImageUrl.Replace("/{0}", "")))
+                if (_Size4Path?.Contains(AppSettings.ImageUrl.Replace("/{0}", "")) == false)
                 {
                     return String.Format(AppSettings.ImageUrl, _Size4Path);
                 }
                 else
                 {
-                    return _Size4Path;
+                    return _Size4Path ?? string.Empty;
                 }
             }
             set
@@ -183,13 +181,13 @@ namespace RalraBex.Models.Models.News
         {
             get
             {
-                if (!_Size5Path.Contains(AppSettings.ImageUrl.Replace("/{0}", "")))
+                if (_Size5Path?.Contains(AppSettings.ImageUrl.Replace("/{0}", "")) == false)
                 {
                     return String.Format(AppSettings.ImageUrl, _Size5Path);
                 }
                 else
                 {
-                    return _Size5Path;
+                    return _Size5Path ?? string.Empty;
                 }
             }
             set
