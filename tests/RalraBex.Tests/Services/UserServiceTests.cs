@@ -37,11 +37,11 @@ namespace RalraBex.Tests.Services
         }
 
         [Fact]
-        public void RegisterUser_AServerErrorWithoutModelState_GivesTheGeneralMessage()
+        public async Task RegisterUser_AServerErrorWithoutModelState_GivesTheGeneralMessage()
         {
             var server = WebApplication.Create(new[] { "--urls", "http://127.0.0.1:0" });
             server.MapPost("/api/Account/Register", () => Portal.Json(new { Message = "An error has occurred." }, 500));
-            server.StartAsync().GetAwaiter().GetResult();
+            await server.StartAsync();
             Environment.SetEnvironmentVariable("RALRABEX_API_URL", server.Urls.First());
             try
             {
@@ -52,7 +52,7 @@ namespace RalraBex.Tests.Services
             finally
             {
                 TestPortal.Start();
-                server.StopAsync().GetAwaiter().GetResult();
+                await server.StopAsync();
             }
         }
 
