@@ -69,7 +69,7 @@ namespace GitHub.DalsaLia.PhotoViewLib {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			// A null context is passed as a null JNI reference rather than throwing; what Java
 			// does with it is up to the Java constructor.
-			__args [0] = new JniArgumentValue ((((object) context) == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 			// Passing GetType() instead of typeof(PhotoView) lets the runtime create the Java
 			// callable wrapper of a C# subclass when one exists.
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
@@ -100,9 +100,9 @@ namespace GitHub.DalsaLia.PhotoViewLib {
 			// Order in this block must match the Java parameter order: context, then attribute
 			// set.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-			__args [0] = new JniArgumentValue ((((object) context) == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 			// A null attribute set becomes a null JNI reference.
-			__args [1] = new JniArgumentValue ((((object) attr) == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attr).Handle);
+			__args [1] = new JniArgumentValue ((attr == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attr).Handle);
 			// The subclass type is used so that a C# subclass gets its own Java wrapper.
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
 			// Ownership of the new local reference moves to this object.
@@ -126,8 +126,8 @@ namespace GitHub.DalsaLia.PhotoViewLib {
 
 			// Arguments go in Java order: context, attribute set, style id.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-			__args [0] = new JniArgumentValue ((((object) context) == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-			__args [1] = new JniArgumentValue ((((object) attr) == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attr).Handle);
+			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [1] = new JniArgumentValue ((attr == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attr).Handle);
 			// defStyle is a primitive int, so it is passed by value and needs no KeepAlive.
 			__args [2] = new JniArgumentValue (defStyle);
 			// The runtime type is passed so a C# subclass's wrapper is created instead of the base
