@@ -38,7 +38,7 @@ namespace RalraBex.Droid
             try
             {
                 var menu = new List<AppMenuModel>();
-                foreach (var item in new MenuService().GetByCategory((int)MenuType.Sidebar).Items)
+                foreach (var item in new MenuService().GetByType((int)MenuType.Sidebar).Items)
                 {
                     menu.Add(new AppMenuModel { NodeId = item.Menu.NodeId, Title = item.Title, Url = item.Menu.Url });
                     AddChildren(menu, item.Childs);

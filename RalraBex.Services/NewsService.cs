@@ -75,9 +75,8 @@ namespace RalraBex.Services
                 }
                 else
                 {
-                    var result = GetAllSolr(new ParamService { Url = AppSettings.ApiUrl + string.Format(AppSettings.GetNewsForListing, categoryName.ToLower(), from, take) })
+                    news = GetAllSolr(new ParamService { Url = AppSettings.ApiUrl + string.Format(AppSettings.GetNewsForListing, categoryName.ToLower(), from, take) })
                                     .response.docs?.ToList();
-                    news = result;
                 }
             }
             return news;
@@ -85,7 +84,6 @@ namespace RalraBex.Services
 
         public List<NewsModel> SearchNews(string searchText)
         {
-            var resultImage = new List<NewsModel>();
             var parameters = new ParamService();
             // The title matches are boosted ten times over the description matches. The results
             // are sorted newest first.
@@ -101,7 +99,6 @@ namespace RalraBex.Services
         /// </summary>
         public List<NewsModel> SearchNewsiOS(ParamService param)
         {
-            var resultImage = new List<NewsModel>();
 
             var result = GetAllSolr(param);
             return result.response.docs?.ToList();

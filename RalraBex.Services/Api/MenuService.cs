@@ -12,11 +12,10 @@ namespace RalraBex.Services.Api
         /// <summary>
         /// Returns null when the request fails.
         /// </summary>
-        public MenuModel GetByCategory(int id)
+        public MenuModel GetByType(int typeId)
         {
-            var parameters = new ParamService { Url = string.Format(AppSettings.GetMenu, id) };
-            var response = new Services().Get<MenuModel>(parameters);
-            return response;
+            var parameters = new ParamService { Url = string.Format(AppSettings.GetMenu, typeId) };
+            return new Services().Get<MenuModel>(parameters);
         }
 
         /// <summary>
@@ -25,8 +24,7 @@ namespace RalraBex.Services.Api
         public HeaderModel GetHeader()
         {
             var parameters = new ParamService { Url = AppSettings.GetHeaderJson };
-            var response = new Services().Get<HeaderModel>(parameters);
-            return response;
+            return new Services().Get<HeaderModel>(parameters);
         }
     }
 }

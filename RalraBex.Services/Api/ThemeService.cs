@@ -11,7 +11,6 @@ namespace RalraBex.Services.Api
     {
         public List<SectionsColor> GetAll()
         {
-            var param = new ParamService();
             var service = new Services();
             var parameters = new ParamService { Url = AppSettings.GetTheme };
             // Structure holds nested JSON, so it is deserialized a second time; a failed request

@@ -79,9 +79,9 @@ namespace RalraBex.Services.Api
         {
             var result = new RegisterResult();
             var parameters = new ParamService { Url = AppSettings.RegisterUser };
-            var jsonParameters = ParseUserParametersToRegister(user);
+            var data = ParseUserParametersToRegister(user);
             var service = new Services();
-            var response = service.Post<RegisterResult>(parameters, jsonParameters);
+            var response = service.Post<RegisterResult>(parameters, data);
 
             if (response == null)
             {
@@ -112,7 +112,7 @@ namespace RalraBex.Services.Api
                 {"email", forgotPasswordUser.Email }
             };
 
-            var response = new Services().Post<string>(parameters, data);
+            new Services().Post<string>(parameters, data);
 
             return true;
         }

@@ -14,8 +14,7 @@ namespace RalraBex.Services.Api
         public List<WeatherModel> GetByCity(string city)
         {
             var parameters = new ParamService { Url = string.Format(AppSettings.GetWeatherByCity, city) };
-            var response = new Services().Get<List<WeatherModel>>(parameters);
-            return response;
+            return new Services().Get<List<WeatherModel>>(parameters);
         }
 
         /// <summary>
@@ -24,8 +23,7 @@ namespace RalraBex.Services.Api
         public List<string> GetCities()
         {
             var parameters = new ParamService { Url = string.Format(AppSettings.GetAllowedCities) };
-            var response = new Services().Get<List<string>>(parameters);
-            return response;
+            return new Services().Get<List<string>>(parameters);
         }
     }
 }
