@@ -6,7 +6,7 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
-using BumpTech.GlideLib;
+using Bumptech.Glide;
 using Google.Android.Material.TextField;
 using Newtonsoft.Json;
 using Refractored.Controls;

@@ -12,7 +12,7 @@ using RalraBex.Droid.Helpers;
 using RalraBex.Models.Models.Header;
 using RalraBex.Common.Helpers;
 using RalraBex.Models.Models.News;
-using BumpTech.GlideLib;
+using Bumptech.Glide;
 
 namespace RalraBex.Droid
 {

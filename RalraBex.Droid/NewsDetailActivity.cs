@@ -9,7 +9,7 @@ using Android.Graphics;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using BumpTech.GlideLib;
+using Bumptech.Glide;
 using RalraBex.Common;
 using RalraBex.Common.Helpers;
 using RalraBex.Droid.Adapters;

@@ -8,7 +8,7 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
-using BumpTech.GlideLib;
+using Bumptech.Glide;
 using RalraBex.Common.Helpers;
 using RalraBex.Droid.Helpers;
 using RalraBex.Droid.ViewHolders;

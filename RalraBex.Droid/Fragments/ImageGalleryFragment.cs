@@ -3,7 +3,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
-using BumpTech.GlideLib;
+using Bumptech.Glide;
 using Newtonsoft.Json;
 using RalraBex.Models.Enums;
 using RalraBex.Models.Models.Gallery;

@@ -2,7 +2,7 @@
 using Android.Content;
 using Android.Widget;
 
-namespace BumpTech.GlideLib
+namespace Bumptech.Glide
 {
     public static class Glide
     {
