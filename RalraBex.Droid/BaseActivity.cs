@@ -80,8 +80,7 @@ namespace RalraBex.Droid
         {
             get
             {
-                var source_sans_pro_bold = Typeface.CreateFromAsset(Assets, "SourceSerifPro-Bold.ttf");
-                return source_sans_pro_bold;
+                return Typeface.CreateFromAsset(Assets, "SourceSerifPro-Bold.ttf");
             }
         }
 
@@ -89,9 +88,7 @@ namespace RalraBex.Droid
         {
             get
             {
-                var source_sans_pro_regular = Typeface.CreateFromAsset(Assets, "SourceSerifPro-Regular.ttf");
-
-                return source_sans_pro_regular;
+                return Typeface.CreateFromAsset(Assets, "SourceSerifPro-Regular.ttf");
             }
         }
 
@@ -99,9 +96,7 @@ namespace RalraBex.Droid
         {
             get
             {
-                var source_sans_pro_semibold = Typeface.CreateFromAsset(Assets, "SourceSerifPro-Semibold.ttf");
-
-                return source_sans_pro_semibold;
+                return Typeface.CreateFromAsset(Assets, "SourceSerifPro-Semibold.ttf");
             }
         }
 
@@ -109,9 +104,7 @@ namespace RalraBex.Droid
         {
             get
             {
-                var roboto_bold = Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
-
-                return roboto_bold;
+                return Typeface.CreateFromAsset(Assets, "Roboto-Bold.ttf");
             }
         }
 
@@ -119,9 +112,7 @@ namespace RalraBex.Droid
         {
             get
             {
-                var roboto_black = Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
-
-                return roboto_black;
+                return Typeface.CreateFromAsset(Assets, "Roboto-Black.ttf");
             }
         }
 
@@ -129,9 +120,7 @@ namespace RalraBex.Droid
         {
             get
             {
-                var roboto_regular = Typeface.CreateFromAsset(Assets, "Roboto-Regular.ttf");
-
-                return roboto_regular;
+                return Typeface.CreateFromAsset(Assets, "Roboto-Regular.ttf");
             }
         }
 
@@ -139,9 +128,7 @@ namespace RalraBex.Droid
         {
             get
             {
-                var roboto_thin = Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
-
-                return roboto_thin;
+                return Typeface.CreateFromAsset(Assets, "Roboto-Thin.ttf");
             }
         }
 
@@ -149,9 +136,7 @@ namespace RalraBex.Droid
         {
             get
             {
-                var roboto_light = Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
-
-                return roboto_light;
+                return Typeface.CreateFromAsset(Assets, "Roboto-Light.ttf");
             }
         }
 
@@ -378,8 +363,7 @@ namespace RalraBex.Droid
         {
             this.bodyLayout = FindViewById<RelativeLayout>(Resource.Id.bodyContent);
 
-            LayoutInflater childLayoutInflater = LayoutInflater;
-            this.contentView = childLayoutInflater.Inflate(layoutResID, (ViewGroup)this.FindViewById(Resource.Id.base_content), false);
+            this.contentView = LayoutInflater.Inflate(layoutResID, (ViewGroup)this.FindViewById(Resource.Id.base_content), false);
 
             ViewGroup.LayoutParams lp = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
             this.contentView.LayoutParameters = lp;
@@ -471,9 +455,9 @@ namespace RalraBex.Droid
                             // skip NewsActivity.
                             if(!string.IsNullOrEmpty(url) && url.Contains("http"))
                             {
-                                var testIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
-                                testIntent.AddFlags(ActivityFlags.NewTask);
-                                this.StartActivity(testIntent);
+                                var browserIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
+                                browserIntent.AddFlags(ActivityFlags.NewTask);
+                                this.StartActivity(browserIntent);
                                 return;
                             }
 
@@ -499,9 +483,9 @@ namespace RalraBex.Droid
 
                 txtMenFormatos.Click += delegate
                 {
-                    var testIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(AppSettings.FormatosUrl));
-                    testIntent.AddFlags(ActivityFlags.NewTask);
-                    this.StartActivity(testIntent);
+                    var browserIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(AppSettings.FormatosUrl));
+                    browserIntent.AddFlags(ActivityFlags.NewTask);
+                    this.StartActivity(browserIntent);
                     return;
                 };
 
@@ -660,8 +644,8 @@ namespace RalraBex.Droid
             tvPreferenciasUsuario.Click += delegate
             {
                 this.drawerLayout.CloseDrawers();
-                var home = new Intent(this, typeof(PreferencesActivity));
-                this.StartActivity(home);
+                var preferences = new Intent(this, typeof(PreferencesActivity));
+                this.StartActivity(preferences);
                 this.OverridePendingTransition(Resource.Animation.abc_slide_in_bottom, Resource.Animation.abc_slide_out_top);
             };
 

@@ -33,7 +33,7 @@ namespace RalraBex.Droid
         private TextInputEditText txtUserBirthdate, txtUserName, txtUserLastName;
         private RadioGroup rbtSex;
         private CircleImageView userImage;
-        private Button btnLogin;
+        private Button btnSave;
         private RadioButton rbtMale, rbtFemale, rbtDontApply;
 
         // validations
@@ -53,7 +53,7 @@ namespace RalraBex.Droid
             userImage = FindViewById<CircleImageView>(Resource.Id.profile_user_image);
             txtUserName = FindViewById<TextInputEditText>(Resource.Id.txt_profile_name);
             txtUserLastName = FindViewById<TextInputEditText>(Resource.Id.txt_profile_last_name);
-            btnLogin = FindViewById<Button>(Resource.Id.editprofile_submit);
+            btnSave = FindViewById<Button>(Resource.Id.editprofile_submit);
             rbtSex = FindViewById<RadioGroup>(Resource.Id.profile_rbtsex);
             rbtMale = FindViewById<RadioButton>(Resource.Id.rbtMasculino);
             rbtFemale = FindViewById<RadioButton>(Resource.Id.rbtFemenino);
@@ -61,9 +61,9 @@ namespace RalraBex.Droid
 
             // Gender codes are 1 male, 2 female, 9 not applicable; any other checked id falls back
             // to 1, matching the field's initial value.
-            rbtSex.CheckedChange += (e, x) =>
+            rbtSex.CheckedChange += (sender, e) =>
             {
-                switch (x.CheckedId)
+                switch (e.CheckedId)
                 {
                     case Resource.Id.rbtMasculino:
                         selectedSex = 1;
@@ -83,34 +83,34 @@ namespace RalraBex.Droid
             // Both the layout and the text field open the picker, so tapping either the frame or
             // the input works; the picker starts on the stored birth date, not on the text
             // currently shown.
-            birthdateLayout.Click += (e, x) =>
+            birthdateLayout.Click += (sender, e) =>
             {
                 ShowDatePicker(currentUser.BirthDate);
             };
 
-            txtUserBirthdate.Click += (e, x) =>
+            txtUserBirthdate.Click += (sender, e) =>
             {
                 ShowDatePicker(currentUser.BirthDate);
             };
 
-            txtUserName.TextChanged += (e, x) =>
+            txtUserName.TextChanged += (sender, e) =>
             {
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.ProfileUserName, txtUserName);
             };
 
-            txtUserLastName.TextChanged += (e, x) =>
+            txtUserLastName.TextChanged += (sender, e) =>
             {
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.ProfileLastName, txtUserLastName);
             };
 
             // Validation runs only when the birth date field loses focus, because HasFocus true
             // returns early in InputFieldChangeStatus.
-            txtUserBirthdate.FocusChange += (e, x) =>
+            txtUserBirthdate.FocusChange += (sender, e) =>
             {
-                InputFieldChangeStatus(x.HasFocus, (int)ValidateFieldEnum.ProfileBirthdayUser, txtUserBirthdate);
+                InputFieldChangeStatus(e.HasFocus, (int)ValidateFieldEnum.ProfileBirthdayUser, txtUserBirthdate);
             };
 
-            userImage.Click += (e, x) =>
+            userImage.Click += (sender, e) =>
             {
                 // This replaces the activity's own Intent property rather than a local, so Intent
                 // returns the chooser request afterwards; request code 1001 must match the check
@@ -121,7 +121,7 @@ namespace RalraBex.Droid
                 StartActivityForResult(Intent.CreateChooser(Intent, "Select Picture"), 1001);
             };
 
-            btnLogin.Click += async (e, x) =>
+            btnSave.Click += async (sender, e) =>
             {
                 if (!ValidateInputsFileds())
                     return;
@@ -213,7 +213,7 @@ namespace RalraBex.Droid
 
             // The picker takes zero-based months, hence Month - 1; e.g. 15 March 2001 is passed as
             // (2001, 2, 15). Dates are limited to 1 January 1900 through today.
-            var builder = new SpinnerDatePickerDialogBuilder()
+            var datePickerDialog = new SpinnerDatePickerDialogBuilder()
                   .Context(this)
                   .ShowTitle(true)
                               .ShowDaySpinner(true)
@@ -222,7 +222,7 @@ namespace RalraBex.Droid
                   .MinDate(1900, 0, 1)
                   .Callback(this)
                   .Build();
-            builder.Show();
+            datePickerDialog.Show();
         }
         /// <summary>
         /// monthOfYear is zero-based; both month and day are left-padded to two digits, e.g. (2001,

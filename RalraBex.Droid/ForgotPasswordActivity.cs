@@ -77,7 +77,7 @@ namespace RalraBex.Droid
 
             };
 
-            txt_forgot_password_email.TextChanged += (e, x) =>
+            txt_forgot_password_email.TextChanged += (sender, e) =>
             {
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailInvalid, txt_forgot_password_email);
             };

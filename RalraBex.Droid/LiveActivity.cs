@@ -23,7 +23,7 @@ namespace RalraBex.Droid
         HeaderModel header = new HeaderModel();
 
         // UI
-        private LinearLayout ll;
+        private LinearLayout programsLayout;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -33,21 +33,21 @@ namespace RalraBex.Droid
             SetupActionbar(false, GetString(Resource.String.live_title));
             AnalyticsHelper.TrackScreen(this, "En vivo");
 
-            ll = FindViewById<LinearLayout>(Resource.Id.ll);
+            programsLayout = FindViewById<LinearLayout>(Resource.Id.ll);
 
             ShowLoading(false);
             // The delay lets the loading indicator draw before the header request starts; the UI
             // thread stays free while it is awaited below.
             new Handler().PostDelayed(async () =>
             {
-                using var metadataResetEventPost = new ManualResetEvent(false);
+                using var resetEvent = new ManualResetEvent(false);
                 ThreadPool.QueueUserWorkItem(arg =>
                 {
                     header = new MenuService().GetHeader();
-                    metadataResetEventPost.Set();
+                    resetEvent.Set();
 
                 });
-                await Task.Run(() => metadataResetEventPost.WaitOne());
+                await Task.Run(() => resetEvent.WaitOne());
 
                 if (header == null)
                 {
@@ -87,7 +87,7 @@ namespace RalraBex.Droid
                             Android.App.Application.Context.StartActivity(intent);
                         };
 
-                        ll.AddView(view);
+                        programsLayout.AddView(view);
                     }
                 }
                 HideLoading();

@@ -62,7 +62,7 @@ namespace RalraBex.Droid
 
             drawerLayout.SetDrawerLockMode(DrawerLayout.LockModeLockedClosed);
 
-            btn_login.Click += async (e, x) =>
+            btn_login.Click += async (sender, e) =>
             {
                 if (!ValidateInputsFileds())
                     return;
@@ -73,7 +73,7 @@ namespace RalraBex.Droid
                 });
 
                 // The login runs on a pool thread; the UI thread stays free while it is awaited.
-                using var metadataResetEventPost = new ManualResetEvent(false);
+                using var resetEvent = new ManualResetEvent(false);
                 ThreadPool.QueueUserWorkItem(arg =>
                 {
                     // The fields are read through the layouts' EditText, which here are the same
@@ -84,10 +84,10 @@ namespace RalraBex.Droid
                         Password = layoutPassword.EditText.Text
                     });
 
-                    metadataResetEventPost.Set();
+                    resetEvent.Set();
 
                 });
-                await Task.Run(() => metadataResetEventPost.WaitOne());
+                await Task.Run(() => resetEvent.WaitOne());
 
                 HideLoading();
 
@@ -114,7 +114,7 @@ namespace RalraBex.Droid
                 SaveLoginInfoAndRedirect(LoginType.Common);
 
             };
-            btn_continue.Click += (e, x) =>
+            btn_continue.Click += (sender, e) =>
             {
                 // Skipping login marks the first-run screen as seen and leaves no login data
                 // stored.
@@ -125,7 +125,7 @@ namespace RalraBex.Droid
                 OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_in_left);
                 Finish();
             };
-            txtTryNowLogin.Click += (e, x) =>
+            txtTryNowLogin.Click += (sender, e) =>
             {
                 sharedPreferences.SaveKey(SharedPreferencesKey.AvoidLogin.ToString(), true);
 
@@ -133,7 +133,7 @@ namespace RalraBex.Droid
                 StartActivity(intent);
                 OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_in_left);
             };
-            img_register.Click += (e, x) =>
+            img_register.Click += (sender, e) =>
             {
                 sharedPreferences.SaveKey(SharedPreferencesKey.AvoidLogin.ToString(), true);
 
@@ -141,12 +141,12 @@ namespace RalraBex.Droid
                 StartActivity(intent);
                 OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_in_left);
             };
-            txtUsername.TextChanged += (e, x) =>
+            txtUsername.TextChanged += (sender, e) =>
             {
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.LoginUserName, txtUsername);
             };
 
-            txtPassword.TextChanged += (e, x) =>
+            txtPassword.TextChanged += (sender, e) =>
             {
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.LoginPassword, txtPassword);
             };

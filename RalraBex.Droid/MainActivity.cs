@@ -58,15 +58,15 @@ namespace RalraBex.Droid
         {
             // The UI thread stays free while the application object fetches the news, then builds
             // a fresh adapter from its news list.
-            using var metadataResetEvent = new ManualResetEvent(false);
+            using var resetEvent = new ManualResetEvent(false);
             ThreadPool.QueueUserWorkItem(arg => {
 
                 ((RalraBexApplication)Application).SetNews();
                 ((RalraBexApplication)Application).SetNewsByCategory(0, 0, AppSettings.NewsTakeNumber, string.Empty);
-                metadataResetEvent.Set();
+                resetEvent.Set();
 
             });
-            await Task.Run(() => metadataResetEvent.WaitOne());
+            await Task.Run(() => resetEvent.WaitOne());
 
             newsAdapter = new NewsAdapter(((RalraBexApplication)Application).news, this, this, new NewsAdapterProperties { WithLoadMore = false });
             newsRecyclerView.SetAdapter(newsAdapter);

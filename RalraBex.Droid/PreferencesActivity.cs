@@ -163,7 +163,7 @@ namespace RalraBex.Droid
             }
 
             btn_save = new Button(this);
-            var lp = new LinearLayout.LayoutParams(700, -2);
+            var lp = new LinearLayout.LayoutParams(700, LinearLayout.LayoutParams.WrapContent);
             lp.SetMargins(0, 100, 0, 0);
             lp.Gravity = GravityFlags.CenterHorizontal;
             btn_save.LayoutParameters = lp;

@@ -58,22 +58,22 @@ namespace RalraBex.Droid
             txt_pass.SetTypeface(RobotoBold, TypefaceStyle.Bold);
             lbl_correo.SetTypeface(RobotoBold, TypefaceStyle.Bold);
 
-            txtUserPassword.TextChanged += (e, x) =>
+            txtUserPassword.TextChanged += (sender, e) =>
             {
                 // On each keystroke the two password fields are compared. The order of arguments
                 // is swapped so the tooltip sits on the field being edited.
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserComparePasswordConfirmPassword, txtUserPassword, txtUserConfirmPassword);
             };
-            txtUserConfirmPassword.TextChanged += (e, x) =>
+            txtUserConfirmPassword.TextChanged += (sender, e) =>
             {
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.UserComparePasswordConfirmPassword, txtUserConfirmPassword, txtUserPassword);
             };
-            txtUserEmail.TextChanged += (e, x) =>
+            txtUserEmail.TextChanged += (sender, e) =>
             {
                 InputFieldChangeStatus(false, (int)ValidateFieldEnum.EmailInvalid, txtUserEmail);
             };
 
-            btnRegister.Click += async delegate (object e, EventArgs x)
+            btnRegister.Click += async delegate (object sender, EventArgs e)
             {
                 // Nothing is sent unless every rule in ValidateInputsFileds passes.
                 if (!ValidateInputsFileds())
@@ -100,12 +100,12 @@ namespace RalraBex.Droid
                 });
                 await Task.Run(() => resetEvent.WaitOne());
 
-                ModalHelper mm;
+                ModalHelper modalHelper;
                 // When the server reports an error, its own message is shown. On success, a fixed
                 // confirmation string is shown.
                 if (registerResult.Error)
                 {
-                    mm = new ModalHelper()
+                    modalHelper = new ModalHelper()
                     {
                         Context = this,
                         Message = registerResult.Message,
@@ -117,7 +117,7 @@ namespace RalraBex.Droid
                 }
                 else
                 {
-                    mm = new ModalHelper()
+                    modalHelper = new ModalHelper()
                     {
                         Context = this,
                         Message = GetString(Resource.String.register_confirmation_msg),
@@ -128,7 +128,7 @@ namespace RalraBex.Droid
                     };
                 }
 
-                mm.ShowModal();
+                modalHelper.ShowModal();
             };
         }
 
@@ -259,9 +259,9 @@ namespace RalraBex.Droid
         {
             try
             {
-                bool result1 = Regex.IsMatch(emailaddress, AppSettings.RegexEmailValidation, RegexOptions.IgnoreCase);
-                bool result2 = string.IsNullOrEmpty(emailaddress);
-                return result1 && !result2;
+                bool isValid = Regex.IsMatch(emailaddress, AppSettings.RegexEmailValidation, RegexOptions.IgnoreCase);
+                bool valueEmpty = string.IsNullOrEmpty(emailaddress);
+                return isValid && !valueEmpty;
             }
             catch
             {
@@ -275,9 +275,7 @@ namespace RalraBex.Droid
             // uppercase letter, one digit and one symbol. For example, "Ab1!xy" passes, while
             // "abc123!" fails because it has no uppercase letter.
             Regex regex = new Regex("^(?=\\S*[a-z])(?=\\S*[A-Z])(?=\\S*\\d)(?=\\S*[^\\w\\s])\\S{6,12}$");
-            Match match = regex.Match(password);
-
-            return match.Success;
+            return regex.Match(password).Success;
         }
     }
 }

@@ -34,7 +34,7 @@ namespace RalraBex.Droid.Helpers
         {
             // Result is truncated, not rounded: 10 dip at density 2.75 gives 27.5, which becomes
             // 27.
-            return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, (float)dip, context.Resources.DisplayMetrics);
+            return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, dip, context.Resources.DisplayMetrics);
         }
 
         public static float ConvertPixel2Dp(Context context, int pix)

@@ -65,13 +65,13 @@ namespace RalraBex.Droid.ViewHolders
                         context.StartActivity(intent);
                         break;
                     case NewsListTemplate.SearchSection:
-                        Intent newsDetailView = new Intent(context, typeof(NewsDetailActivity));
+                        Intent newsDetailIntent = new Intent(context, typeof(NewsDetailActivity));
                         // SearchSection rows carry the id in Title.Tag instead, and the category name
                         // in PublicationDate.Tag, which must be set or ToString throws.
-                        newsDetailView.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Title.Tag));
-                        newsDetailView.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.SearchSection.ToString());
-                        newsDetailView.PutExtra(Extras.NewsCategoryName.ToString(), PublicationDate.Tag.ToString());
-                        context.StartActivity(newsDetailView);
+                        newsDetailIntent.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Title.Tag));
+                        newsDetailIntent.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.SearchSection.ToString());
+                        newsDetailIntent.PutExtra(Extras.NewsCategoryName.ToString(), PublicationDate.Tag.ToString());
+                        context.StartActivity(newsDetailIntent);
                         ((Activity)context).OverridePendingTransition(Resource.Animation.slide_right_in, Resource.Animation.slide_right_out);
                         break;
                 }

@@ -51,11 +51,11 @@ namespace RalraBex.Droid.ViewHolders
                         context.StartActivity(intent);
                         break;
                     case NewsListTemplate.SearchSection:
-                        Intent newsDetailView = new Intent(context, typeof(NewsDetailActivity));
+                        Intent newsDetailIntent = new Intent(context, typeof(NewsDetailActivity));
                         // The article id comes from Title.Tag; a null tag sends 0.
-                        newsDetailView.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Title.Tag));
-                        newsDetailView.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.SearchSection.ToString());
-                        context.StartActivity(newsDetailView);
+                        newsDetailIntent.PutExtra(Extras.NewsId.ToString(), Convert.ToInt32(Title.Tag));
+                        newsDetailIntent.PutExtra(Extras.NewsDetailType.ToString(), NewsListTemplate.SearchSection.ToString());
+                        context.StartActivity(newsDetailIntent);
                         ((Activity)context).OverridePendingTransition(Resource.Animation.slide_right_in, Resource.Animation.slide_right_out);
                         break;
                 }
